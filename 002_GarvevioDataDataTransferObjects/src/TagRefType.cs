@@ -1,0 +1,18 @@
+using System.Runtime.Serialization;
+
+namespace Garvevio.Data.DataTransferObjects
+{
+    /// <summary>
+    /// Starts at 1, so Player is 6 and 0 names no reference type.
+    /// </summary>
+    [DataContract]
+    public enum TagRefType
+    {
+        Channel = 1,
+        Location,
+        User,
+        PlayBlock,
+        MediaFile,
+        Player
+    }
+}

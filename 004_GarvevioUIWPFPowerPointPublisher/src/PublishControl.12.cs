@@ -1,0 +1,98 @@
+using System;
+using Microsoft.WindowsAPICodePack.Shell;
+using Microsoft.WindowsAPICodePack.Shell.PropertySystem;
+using System.Drawing.Imaging;
+using System.Windows.Forms;
+using Garvevio.Publisher;
+using System.Threading.Tasks;
+
+namespace Garvevio.UI.WPF.PowerPointPublisher
+{
+    public partial class PublishControl : UserControl
+    {
+        /// <summary>
+        /// Exports slides as JPEG at the slide's own size and uploads each one to the given
+        /// playblock and storage. With one slide there is no prompt, so that slide is the one
+        /// exported.
+        /// </summary>
+        public async Task PublishPlayblock(int playblockId, int storageId)
+        {
+            string fileLocalPath = null;
+
+            int widthXAxis = 0;
+            int heightXAxis = 0;
+
+
+            // Both branches read the same width and height, so the orientation option has no
+            // effect on image size. Slide sizes are in points and the cast truncates them, so
+            // 540.6 becomes 540 pixels.
+            var dHeight = Globals.ThisAddIn.ThisOptions.Orientation;
+
+            if (dHeight == DBPPTOrientation.Potrait)
+            {
+                widthXAxis = (int)Globals.ThisAddIn.Application.ActivePresentation.PageSetup.SlideWidth;
+                heightXAxis = (int)Globals.ThisAddIn.Application.ActivePresentation.PageSetup.SlideHeight;
+            }
+            else
+            {
+                widthXAxis = (int)Globals.ThisAddIn.Application.ActivePresentation.PageSetup.SlideWidth;
+                heightXAxis = (int)Globals.ThisAddIn.Application.ActivePresentation.PageSetup.SlideHeight;
+            }
+
+            DialogResult uploadAll = DialogResult.No;
+            // The dialog appears only when the presentation has more than one slide.
+            if (Globals.ThisAddIn.Application.ActivePresentation.Slides.Count > 1)
+            {
+                AlertMessage am = new AlertMessage();
+                uploadAll= am.ShowDialog();
+                
+            }
+            switch (uploadAll)
+            {
+                case DialogResult.Cancel:
+                    Cursor = Cursors.Default;
+                    lblStatus.Text = "Operation Cancelled.";
+                    break;
+                case DialogResult.Yes:
+                    lblStatus.Text = "Creating slides...";
+                    // PowerPoint's Slides collection is 1-based, so the loop runs from 1 to Count
+                    // inclusive.
+                    for (int i = 1; Globals.ThisAddIn.Application.ActivePresentation.Slides.Count >= i; i++)
+                    {
+                        fileLocalPath = GetFileLocalPath(GetSlideFileName());
+                        Globals.ThisAddIn.Application.ActivePresentation.Slides[i].Export(fileLocalPath, "jpg", widthXAxis, heightXAxis);
+                        lblStatus.Text = "Creating slides... " + String.Format("{0,3}", i);
+                        // Each upload is awaited before the next slide is exported, so slides are
+                        // uploaded one after another in order.
+                        await SaveMediafile(fileLocalPath, playblockId, storageId, i);
+                    }
+                    lblStatus.Text = "Creating slides... done";
+
+                    break;
+                case DialogResult.No:
+                    lblStatus.Text = "Creating slide...";
+                    fileLocalPath = GetFileLocalPath(GetSlideFileName());
+                    // Only this branch catches failures. In the all-slides branch, an export or
+                    // upload error stops the loop and escapes to the caller.
+                    try
+                    {
+                        // This throws when the active window has no slide selected, and the catch
+                        // then shows the failure message.
+                        int slideIndex = Globals.ThisAddIn.Application.ActiveWindow.Selection.SlideRange.SlideIndex;
+                        Globals.ThisAddIn.Application.ActivePresentation.Slides[slideIndex].Export(fileLocalPath, "jpg", widthXAxis, heightXAxis);
+                        lblStatus.Text = "Creating slide... done";
+                        // Passing 0 marks a single-slide upload. In the all-slides branch the
+                        // slide number is passed instead.
+                        await SaveMediafile(fileLocalPath, playblockId, storageId, 0);
+                    }
+                    catch (Exception)
+                    {
+                        lblStatus.Text = "Creating slide ... failed. Please make sure ppt is on local drive.";
+                    }
+                    break;
+
+            }
+        }
+
+    }
+}
