@@ -1,7 +1,5 @@
-using Garvevio.Data.DataAccess;
 using System;
 using System.Xml.Linq;
-using Garvevio.Data.SQLDataAccess;
 using System.Runtime.Serialization;
 
 namespace Garvevio.Data.DataTransferObjects

@@ -1,13 +1,8 @@
 using System.ServiceModel;
 using System.ServiceModel.Web;
 
-using Garvevio.Service;
-using Garvevio.Service.Parser;
-using Garvevio.Service.XmlRPCClient;
-using Garvevio.Service.Hotbeat;
 
 using Garvevio.Data.DataTransferObjects;
-using Garvevio.Data.DataInterfaces;
 using System.Runtime.Serialization;
 
 namespace Garvevio.Data.DataTransferObjects

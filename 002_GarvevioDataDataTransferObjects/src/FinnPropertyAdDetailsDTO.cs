@@ -3,13 +3,8 @@ using System.Collections.Generic;
 using System.ServiceModel;
 using System.ServiceModel.Web;
 
-using Garvevio.Service;
-using Garvevio.Service.Parser;
-using Garvevio.Service.XmlRPCClient;
-using Garvevio.Service.Hotbeat;
 
 using Garvevio.Data.DataTransferObjects;
-using Garvevio.Data.DataInterfaces;
 using Newtonsoft.Json;
 using System.Runtime.Serialization;
 

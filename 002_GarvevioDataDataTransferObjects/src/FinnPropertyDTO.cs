@@ -2,14 +2,9 @@ using System;
 using System.ServiceModel;
 using System.ServiceModel.Web;
 
-using Garvevio.Service;
-using Garvevio.Service.Parser;
-using Garvevio.Service.XmlRPCClient;
-using Garvevio.Service.Hotbeat;
 
 using Garvevio.Data.DataTransferObjects;
 
-using Garvevio.Data.DataInterfaces;
 using Newtonsoft.Json;
 using System.Runtime.Serialization;
 

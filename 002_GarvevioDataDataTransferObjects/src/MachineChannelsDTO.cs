@@ -21,6 +21,12 @@ namespace Garvevio.Data.DataTransferObjects
             set { customerProfileId = value; }
         }
 
+        public int CustomerID
+        {
+            get { return customerID; }
+            set { customerID = value; }
+        }
+
         [DataMember]
         public int MachineID
         {
@@ -123,6 +129,7 @@ namespace Garvevio.Data.DataTransferObjects
         private int width;
         private int height;
         private int customerProfileId;
+        private int customerID;
         #endregion
 
         /// <summary>
@@ -156,7 +163,7 @@ namespace Garvevio.Data.DataTransferObjects
             if (dr.Table.Columns.Contains("CustomerID"))
             {
                 if (!dr.IsNull("CustomerID"))
-                    machineID = Convert.ToInt32(dr["CustomerID"]);
+                    customerID = Convert.ToInt32(dr["CustomerID"]);
             }
 
             if (dr.Table.Columns.Contains("CustomerProfileID"))

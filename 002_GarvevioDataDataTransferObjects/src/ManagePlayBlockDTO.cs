@@ -25,7 +25,7 @@ namespace Garvevio.Data.DataTransferObjects
         int _rssId;
         int _overlayId;
         int _defaultTime;
-        GenralDTO.DataMode _mode;
+        GeneralDTO.DataMode _mode;
         int _customerProfileID;
         int _customerID;
 
@@ -101,7 +101,7 @@ namespace Garvevio.Data.DataTransferObjects
             set { _defaultTime = value; }
         }
 
-        public GenralDTO.DataMode Mode
+        public GeneralDTO.DataMode Mode
         {
             get { return _mode; }
             set { _mode = value; }

@@ -1,8 +1,6 @@
 using System;
-using Garvevio.Data.DataInterfaces;
 using System.Runtime.Serialization;
 using System.ServiceModel;
-using dc = Garvevio.Entity;
 namespace Garvevio.Data.DataTransferObjects
 {
     /// <summary>

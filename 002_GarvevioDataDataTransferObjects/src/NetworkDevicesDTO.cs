@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
-using Garvevio.Data.DataInterfaces;
 using System.Runtime.Serialization;
 using System.ServiceModel;
-using dc = Garvevio.Entity;
 namespace Garvevio.Data.DataTransferObjects
 {
     /// <summary>

@@ -1,4 +1,3 @@
-using Garvevio.Data.Entities;
 using Microsoft.WindowsAzure.Storage.Table;
 using System;
 

@@ -1,6 +1,4 @@
-using Garvevio.Data.DataInterfaces;
 using System.ServiceModel;
-using dc = Garvevio.Entity;
 namespace Garvevio.Data.DataTransferObjects
 {
     /// <summary>

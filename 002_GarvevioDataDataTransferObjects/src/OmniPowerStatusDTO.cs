@@ -1,7 +1,5 @@
 using System;
-using Garvevio.Data.DataInterfaces;
 using System.ServiceModel;
-using dc = Garvevio.Entity;
 namespace Garvevio.Data.DataTransferObjects
 {
     /// <summary>

@@ -1,5 +1,4 @@
 using System.Runtime.Serialization;
-using DataObject;
 using Garvevio;
 using System.Data.SqlTypes;
 namespace Garvevio.Data.DataTransferObjects

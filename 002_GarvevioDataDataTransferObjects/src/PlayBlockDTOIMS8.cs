@@ -1,8 +1,6 @@
 using System;
 using System.Xml.Serialization;
 using System.Runtime.Serialization;
-using Garvevio.Data.DataTransferObjects.iPVService;
-using Garvevio.Data.DataTransferObjects.iPVService.DST;
 
 namespace Garvevio.Data.DataTransferObjects
 {

@@ -1,4 +1,3 @@
-using Garvevio.Data.TransferObjects;
 
 namespace Garvevio.Data.DataTransferObjects
 {

@@ -2,7 +2,6 @@ using System;
 using System.Web;
 using System.Xml;
 using System.Xml.Serialization;
-using Garvevio.Data.DataInterfaces;
 using System.Runtime.Serialization;
 using System.ServiceModel;
 

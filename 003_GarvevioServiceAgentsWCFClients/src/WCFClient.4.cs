@@ -2,8 +2,6 @@ using System.Collections.Generic;
 using System;
 using RestSharp;
 using System.Threading.Tasks;
-using Garvevio.Data.DataTransferObjects.Settings;
-using Garvevio.ServiceAgents.WCFClients.Helpers;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 
@@ -26,7 +24,7 @@ namespace Garvevio.ServiceAgents.WCFClients
                 fields
             };
 
-            JsonObject channelJson = await WCFHelper.MakeRequest(typeof(WcfClient), "media_getchannelsbycustomer_filtered", parameters);
+            JsonObject channelJson = await MakeRequest("media_getchannelsbycustomer_filtered", parameters);
 
             // The filtered result wraps the channel array in a Value member holding JSON text,
             // unlike the plain call, whose result is the array itself.
@@ -57,7 +55,7 @@ namespace Garvevio.ServiceAgents.WCFClients
                 customerId
             };
 
-            JsonObject channelJson = await WCFHelper.MakeRequest(typeof(WcfClient), "media_getchannelsbycustomer", parameters);
+            JsonObject channelJson = await MakeRequest("media_getchannelsbycustomer", parameters);
 
             return JsonConvert.DeserializeObject<List<object>>(channelJson["Media_GetChannelsByCustomerResult"].ToString());
         }
@@ -74,7 +72,7 @@ namespace Garvevio.ServiceAgents.WCFClients
                 fields = "CONTENTGROUP"
             };
 
-            JsonObject departmentJson = await WCFHelper.MakeRequest(typeof(WcfClient), "media_departmentsgetbycustomer", parameters);
+            JsonObject departmentJson = await MakeRequest("media_departmentsgetbycustomer", parameters);
 
             return JsonConvert.DeserializeObject<List<object>>(departmentJson["Media_DepartmentsGetByCustomerResult"].ToString());
         }

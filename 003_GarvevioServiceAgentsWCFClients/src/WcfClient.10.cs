@@ -48,6 +48,7 @@ namespace Garvevio.ServiceAgents.WCFClients
             await MakeRequest("db_reportplayitemplayed2", args);
         }
 
+#if DUPLICATE // the same member stands in WcfClient.cs; that copy is built
         /// <summary>
         /// Reports counts for the machine's planned media files; the response is ignored.
         /// </summary>
@@ -65,6 +66,7 @@ namespace Garvevio.ServiceAgents.WCFClients
 
             await MakeRequest("db_reportmediaplanfilesstatus", args);
         }
+#endif
 
         public async Task<List<object>> GetChannelSchedule(int channelId)
         {

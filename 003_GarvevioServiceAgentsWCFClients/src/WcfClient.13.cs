@@ -1,13 +1,9 @@
 using Garvevio.Data.DataTransferObjects;
-using Garvevio.Data.DataTransferObjects.Admin;
-using Garvevio.Data.DataTransferObjects.Common;
-using Garvevio.Data.DataTransferObjects.Master;
 using Newtonsoft.Json;
 using RestSharp;
 using RestSharp.Authenticators;
 using System;
 using System.Threading.Tasks;
-using static Garvevio.Data.DataTransferObjects.CacheKeys;
 
 namespace Garvevio.ServiceAgents.WCFClients
 {

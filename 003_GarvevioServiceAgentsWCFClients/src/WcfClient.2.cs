@@ -14,18 +14,20 @@ namespace Garvevio.ServiceAgents.WCFClients
     public partial class WcfClient
     {
         //======================================================================================
+#if DUPLICATE // the same member stands in WcfClient.5.cs; that copy is built
         public static async Task<Object> GetMachineLocation(string machineName, string machineIP)
         {
             dynamic parameters = new ExpandoObject();
             parameters.machineName = machineName;
             parameters.machineIP = machineIP;
 
-            Object returnValue = await MakeRequest(typeof(WcfClient), "db_getlocationhardware", parameters);
+            Object returnValue = await MakeRequest("db_getlocationhardware", parameters);
             dynamic jsonObj = returnValue;
             // The key must match the server's result member exactly. The operation name is sent in
             // lower case, but the result key is PascalCase with a "Result" suffix.
             return jsonObj["DB_GetLocationHardwareResult"];
         }
+#endif
 
         //=====================================================================================
         public static async Task<List<Object>> GetCustomerChannels(double authToken, int customerID)
@@ -34,7 +36,7 @@ namespace Garvevio.ServiceAgents.WCFClients
             parameters.authToken = authToken;
             parameters.customerID = customerID;
 
-            Object returnValue = await MakeRequest(typeof(WcfClient), "db_getchannelsbycustomer", parameters);
+            Object returnValue = await MakeRequest("db_getchannelsbycustomer", parameters);
             dynamic jsonObj = returnValue;
             // The dynamic value is converted to List<Object> at runtime, so a result of another
             // shape throws here rather than at compile time.
@@ -48,7 +50,7 @@ namespace Garvevio.ServiceAgents.WCFClients
             parameters.authToken = authToken;
             parameters.customerID = customerID;
 
-            Object returnValue = await MakeRequest(typeof(WcfClient), "db_getcontentgroups", parameters);
+            Object returnValue = await MakeRequest("db_getcontentgroups", parameters);
             dynamic jsonObj = returnValue;
             return jsonObj["DB_GetContentGroupsResult"];
         }
@@ -61,7 +63,7 @@ namespace Garvevio.ServiceAgents.WCFClients
             parameters.machineapplicationID = machineapplicationID;
             parameters.channelID = channelID;
 
-            Object returnValue = await MakeRequest(typeof(WcfClient), "db_savechannel", parameters);
+            Object returnValue = await MakeRequest("db_savechannel", parameters);
             dynamic jsonObj = returnValue;
             // The explicit cast is bound at runtime and throws if the result is missing or not
             // convertible to bool.
@@ -75,7 +77,7 @@ namespace Garvevio.ServiceAgents.WCFClients
             parameters.authToken = authToken;
             parameters.channelID = channelID;
 
-            Object returnValue = await MakeRequest(typeof(WcfClient), "db_getscreendesignbychannel", parameters);
+            Object returnValue = await MakeRequest("db_getscreendesignbychannel", parameters);
             dynamic jsonObj = returnValue;
             return jsonObj["DB_GetScreenDesignByChannelResult"];
         }
@@ -89,7 +91,7 @@ namespace Garvevio.ServiceAgents.WCFClients
             parameters.attributeTypeID = attributeTypeID;
             parameters.attributeValue = attributeValue;
 
-            Object returnValue = await MakeRequest(typeof(WcfClient), "db_savemachineattribute", parameters);
+            Object returnValue = await MakeRequest("db_savemachineattribute", parameters);
             dynamic jsonObj = returnValue;
             // Assigning dynamic to bool is an implicit conversion resolved at runtime, so it fails
             // the same way as the explicit casts elsewhere.
@@ -98,6 +100,7 @@ namespace Garvevio.ServiceAgents.WCFClients
         }
 
         //====================================================================================
+#if DUPLICATE // the same member stands in WcfClient.cs; that copy is built
         public static async Task<bool> AuthenticateChannel(int channelID, string password)
         {
             // This is an anonymous object rather than an ExpandoObject. Its property names serve
@@ -107,10 +110,11 @@ namespace Garvevio.ServiceAgents.WCFClients
 
             // Assigning the dynamic result to JsonObject is a runtime conversion. It fails if the
             // request yields a different type.
-            JsonObject jsonObj = await MakeRequest(typeof(WcfClient), "db_authenticatechannel", parameters);
+            JsonObject jsonObj = await MakeRequest("db_authenticatechannel", parameters);
             bool retVal = (bool)jsonObj["DB_AuthenticateChannelResult"];
             return retVal;
         }
+#endif
 
         //====================================================================================
         public async static void ReportMediaDownloadFileStatus(double authToken, MediaFileStatusDTO mediaFileStatusDTO)
@@ -121,7 +125,7 @@ namespace Garvevio.ServiceAgents.WCFClients
 
             // The response is not read, so the caller learns nothing of whether the server
             // accepted the status.
-            await MakeRequest(typeof(WcfClient), "DB_ReportMediaDownloadFileStatus", parameters);
+            await MakeRequest("DB_ReportMediaDownloadFileStatus", parameters);
             return;
         }
 
@@ -132,7 +136,7 @@ namespace Garvevio.ServiceAgents.WCFClients
 
             // Username and password go as plain members of the parameter object, the same way as
             // every other call here.
-            JsonObject jsonObj = await MakeRequest(typeof(WcfClient), "db_rad_authorize2", parameters);
+            JsonObject jsonObj = await MakeRequest("db_rad_authorize2", parameters);
             // The returned double is the token that the authToken parameters of the other calls
             // take.
             return (double)jsonObj["DB_Rad_Authorize2Result"];
@@ -146,7 +150,7 @@ namespace Garvevio.ServiceAgents.WCFClients
 
             // This operation name is not lower-cased like most others. It is kept as the server
             // spells it, since the result key below depends on the same spelling.
-            Object returnValue = await MakeRequest(typeof(WcfClient), "DB_GetMachineLicenseBySSO", parameters);
+            Object returnValue = await MakeRequest("DB_GetMachineLicenseBySSO", parameters);
             dynamic jsonObj = returnValue;
             return jsonObj["DB_GetMachineLicenseBySSOResult"];
         }
@@ -159,7 +163,7 @@ namespace Garvevio.ServiceAgents.WCFClients
             parameters.mediaFileStatusDTOs = mediaFileStatusDTOs;
 
             // An empty list is still sent. The server's bool result is returned as is.
-            Object returnValue = await MakeRequest(typeof(WcfClient), "DB_ReportMediaFilePlayedStatusList", parameters);
+            Object returnValue = await MakeRequest("DB_ReportMediaFilePlayedStatusList", parameters);
             dynamic jsonObj = returnValue;
             return  (bool)jsonObj["DB_ReportMediaFilePlayedStatusListResult"];
         }
@@ -169,7 +173,7 @@ namespace Garvevio.ServiceAgents.WCFClients
             dynamic parameters = new ExpandoObject();
             parameters.base64AppKey = base64AppKey;
 
-            JsonObject jsonObj = await MakeRequest(typeof(WcfClient), "db_authenticate", parameters);
+            JsonObject jsonObj = await MakeRequest("db_authenticate", parameters);
             // The result is cast straight to double, so a null or non-numeric result throws rather
             // than yielding zero.
             return (double)jsonObj["DB_AuthenticateResult"];

@@ -24,7 +24,7 @@ namespace Garvevio.ServiceAgents.WCFClients
             // The entry is turned back into text and parsed again, so the items come back as
             // untyped objects.
             return JsonConvert.DeserializeObject<List<object>>(
-                apiResult["Media_GetPlayblocksByChannelId_FilteredResult"]["Value"]
+                ((JsonObject)apiResult["Media_GetPlayblocksByChannelId_FilteredResult"])["Value"]
                 .ToString());
         }
 

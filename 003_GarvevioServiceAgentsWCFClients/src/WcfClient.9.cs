@@ -2,16 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using Garvevio.Data.DataTransferObjects;
-using Garvevio.Services;
-using Garvevio.Services.DataTransferObjects;
-using Garvevio.ServiceAgents.ViewModels;
-using Garvevio.Logic;
 using Newtonsoft.Json;
 using RestSharp;
-using Garvevio.ServiceAgents.FileAssetDTO;
 using Microsoft.WindowsAzure.Storage;
 using Microsoft.WindowsAzure.Storage.Blob;
-using Garvevio.ServiceAgents.BindingModels;
 
 namespace Garvevio.ServiceAgents.WCFClients
 {

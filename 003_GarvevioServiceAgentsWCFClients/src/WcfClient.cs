@@ -19,7 +19,7 @@ namespace Garvevio.ServiceAgents.WCFClients
     /// Issues: Since there were no errors on the client if a WCF call failed, you might not be aware when the call failed on the server or back end.  
     ///         Note: UI sends Parms Via Http POST: Basically moved some parameters from the URL to the HTTP Body, this really did not improve Operating Times
     /// </summary>
-    public class WcfClient
+    public partial class WcfClient
     {
         static RestClient _client;
 

@@ -1,4 +1,3 @@
-using Garvevio.Abstractions.BusinessTransferObjects.ISignage;
 using System.Collections.Generic;
 
 namespace Garvevio.Data.DataTransferObjects.ISignage
