@@ -252,10 +252,8 @@ namespace Garvevio {
                 foreach(PropertyInfo tProp in targetProps) {
                     if(sProp.Name == tProp.Name) {
                         try {
-                            // Compares the PropertyInfo objects' own runtime types, not the
-                            // property types, so a mismatch in property type is left to SetValue,
-                            // whose exception is swallowed.
-                            if(tProp.GetType() == sProp.GetType()) {
+                            // Only properties of the same type are copied.
+                            if(tProp.PropertyType == sProp.PropertyType) {
                                 tProp.SetValue(target, sProp.GetValue(source, null), null);
                             }
 

@@ -124,7 +124,7 @@ namespace Garvevio
             if (_playStatusRegistryKey == null) { _playStatusRegistryKey = Registry.CurrentUser.CreateSubKey(_playStatusRegistryName); }
 
             if (value != null)
-                _playStatusRegistryKey.SetValue(field, value, kind);
+                _playStatusRegistryKey.SetValue(field, kind == RegistryValueKind.String ? value.ToString() : value, kind);
             else
             {
                 if (kind == RegistryValueKind.DWord)
@@ -152,15 +152,15 @@ namespace Garvevio
             // fields are always overwritten.
             if (p.DMPath != null) { registryKey.SetValue("DMPath", p.DMPath, RegistryValueKind.String); }
             if (p.CurrentFileName != null) { registryKey.SetValue("CurrentFileName", p.CurrentFileName, RegistryValueKind.String); }
-            registryKey.SetValue("DMHeartbeat", p.DMHeartbeat, RegistryValueKind.String);
-            registryKey.SetValue("LastFilePlayedAt", p.LastFilePlayedAt, RegistryValueKind.String);
-            registryKey.SetValue("LastDMReset", p.LastDMReset, RegistryValueKind.String);
+            registryKey.SetValue("DMHeartbeat", p.DMHeartbeat.ToString(), RegistryValueKind.String);
+            registryKey.SetValue("LastFilePlayedAt", p.LastFilePlayedAt.ToString(), RegistryValueKind.String);
+            registryKey.SetValue("LastDMReset", p.LastDMReset.ToString(), RegistryValueKind.String);
         }
         private void WriteToRegistry(int machineApplicationId, string field, object value, RegistryValueKind kind)
         {
             var registryKey = _playStatusRegistryKey.CreateSubKey(string.Format(@"DMPlayers\{0}", machineApplicationId));
             if (value != null)
-                registryKey.SetValue(field, value, kind);
+                registryKey.SetValue(field, kind == RegistryValueKind.String ? value.ToString() : value, kind);
             else
             {
                 if (kind == RegistryValueKind.DWord)
@@ -220,9 +220,7 @@ namespace Garvevio
         }
         public int SetDMProcessInfo(int machineApplicationId, int processId)
         {
-            // Registry value names are case-insensitive, so "ProcessId" and "ProcessID" written by
-            // AddDMPlayer address the same value.
-            WriteToRegistry(machineApplicationId, "ProcessId", processId, RegistryValueKind.DWord);
+            WriteToRegistry(machineApplicationId, "ProcessID", processId, RegistryValueKind.DWord);
             WriteToRegistry(machineApplicationId, "DMAlivePackets", 0, RegistryValueKind.DWord);
             // Setting the heartbeat and last-play time to now gives the player a full heartbeat
             // and playback window before IsDMAlive can flag it.
@@ -269,7 +267,7 @@ namespace Garvevio
                 // Convert.ToInt32 accepts both DWORD and numeric string values. Only the single id
                 // from GetPlayerIdsInstalled() is checked, and null is returned when it does not
                 // match.
-                if (Convert.ToInt32(ReadFromRegistry(machineApplicationId, "ProcessId", -1)) == processId)
+                if (Convert.ToInt32(ReadFromRegistry(machineApplicationId, "ProcessID", -1)) == processId)
                 {
                     return ReadFromRegistry(machineApplicationId, "DMPath", "").ToString();
                 }
@@ -339,15 +337,14 @@ namespace Garvevio
         {
             List<DMPlayer> deadDm = new List<DMPlayer>();
 
-            RegistryKey dmPlayerRegKey = _playStatusRegistryKey.CreateSubKey("DMPlayers");
-            var subKeyNames = dmPlayerRegKey.GetSubKeyNames();
+            var subKeyNames = GetPlayerIdsInstalled();
 
-            if (subKeyNames != null && subKeyNames.Length > 0)
+            if (subKeyNames != null && subKeyNames.Count > 0)
             {
                 //Its sufficient to even check for Playback even by one player, as all are in sync
                 //1) mechanism 1 - heart beat
                 //2) mechanism 2 - playback
-                DMPlayer dm = this.ReadFromRegistry(Convert.ToInt32(subKeyNames[0]));
+                DMPlayer dm = this.ReadFromRegistry(subKeyNames[0]);
 
                 bool dm_alive = true;
                 // A player with any of its three file counts at zero is never declared dead, so it

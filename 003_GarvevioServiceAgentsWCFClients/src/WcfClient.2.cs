@@ -139,7 +139,7 @@ namespace Garvevio.ServiceAgents.WCFClients
             JsonObject jsonObj = await MakeRequest("db_rad_authorize2", parameters);
             // The returned double is the token that the authToken parameters of the other calls
             // take.
-            return (double)jsonObj["DB_Rad_Authorize2Result"];
+            return Convert.ToDouble(jsonObj["DB_Rad_Authorize2Result"]);
         }
 
         //====================================================================================
@@ -174,9 +174,9 @@ namespace Garvevio.ServiceAgents.WCFClients
             parameters.base64AppKey = base64AppKey;
 
             JsonObject jsonObj = await MakeRequest("db_authenticate", parameters);
-            // The result is cast straight to double, so a null or non-numeric result throws rather
-            // than yielding zero.
-            return (double)jsonObj["DB_AuthenticateResult"];
+            // The result is converted to double, so a null result yields zero and a non-numeric
+            // one throws.
+            return Convert.ToDouble(jsonObj["DB_AuthenticateResult"]);
         }
     }
 }

@@ -16,7 +16,7 @@ namespace Garvevio.ServiceAgents.WCFClients
 
             // The cast from the RestSharp JsonObject entry assumes the service replied with a
             // number; a missing key or other type throws here.
-            double jsonObject = (double)jsonRestResponse["DB_AuthorizeDefaultResult"];
+            double jsonObject = Convert.ToDouble(jsonRestResponse["DB_AuthorizeDefaultResult"]);
             
             return jsonObject;
         }

@@ -188,9 +188,9 @@ namespace Garvevio.ServiceAgents.WCFClients
             {
                 machineName = machineName
             };
-            // SimpleJson yields its own JsonArray for arrays. This direct cast to List<string>
-            // relies on that runtime type.
-            return (List<string>)(await MakeRequest("GetMachineCommands", param))["GetMachineCommandsResult"];
+            // SimpleJson yields its own JsonArray for arrays, so the result is read back from its
+            // JSON text.
+            return JsonConvert.DeserializeObject<List<string>>((await MakeRequest("GetMachineCommands", param))["GetMachineCommandsResult"].ToString());
         }
 
         public static async Task<bool> UpdateMachineCommand(string machineName, string commandType, bool status)
@@ -217,9 +217,9 @@ namespace Garvevio.ServiceAgents.WCFClients
                 username = username,
                 password = password
             };
-            // JSON numbers are deserialized as long or double. Unboxing to double fails with
-            // InvalidCastException if the service returns an integral token.
-            return (double)(await MakeRequest("user_authorize", param))["User_AuthorizeResult"];
+            // JSON numbers are deserialized as long or double, so the token is converted rather
+            // than unboxed.
+            return Convert.ToDouble((await MakeRequest("user_authorize", param))["User_AuthorizeResult"]);
         }
 
         public static async Task<double> AuthorizeDefault(string base64AppKey)
@@ -228,7 +228,7 @@ namespace Garvevio.ServiceAgents.WCFClients
             {
                 base64AppKey = base64AppKey
             };
-            return (double)(await MakeRequest("user_authorize_default", param))["User_Authorize_DefaultResult"];
+            return Convert.ToDouble((await MakeRequest("user_authorize_default", param))["User_Authorize_DefaultResult"]);
         }
 
         public static async Task<Object> GetUserPreferences(double authToken)
@@ -352,9 +352,9 @@ namespace Garvevio.ServiceAgents.WCFClients
                 authToken = authToken,
                 dto = dto
             };
-            // SimpleJson returns arrays as a list type, not string[], so this unboxing cast
-            // depends on the deserialized runtime type.
-            return (string[])(await MakeRequest("mediafile_save", param))["Mediafile_SaveResult"];
+            // SimpleJson returns arrays as a list type, not string[], so the result is read back
+            // from its JSON text.
+            return JsonConvert.DeserializeObject<string[]>((await MakeRequest("mediafile_save", param))["Mediafile_SaveResult"].ToString());
         }
 
 
@@ -394,9 +394,8 @@ namespace Garvevio.ServiceAgents.WCFClients
                 mediaId = mediaId,
                 playblockId = playblockId
             };
-            // Numbers come back as long, so unboxing directly to int throws unless the value was
-            // deserialized as int.
-            return (int)(await MakeRequest("mediafile_delete", param))["Mediafile_DeleteResult"];
+            // Numbers come back as long, so the count is converted rather than unboxed.
+            return Convert.ToInt32((await MakeRequest("mediafile_delete", param))["Mediafile_DeleteResult"]);
         }
 
 

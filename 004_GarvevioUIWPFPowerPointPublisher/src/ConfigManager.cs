@@ -7,7 +7,6 @@ using System.Threading;
 using Microsoft.Office.Interop.PowerPoint;
 using System.Drawing;
 using Microsoft.WindowsAPICodePack.Dialogs;
-using PowerPointPublisher;
 using System.Diagnostics;
 using Microsoft.Win32;
 using Microsoft.Identity.Client;
@@ -181,6 +180,11 @@ namespace Garvevio.UI.WPF.PowerPointPublisher
 
             }
             return result;
+        }
+
+        public static string GetPPTSlideFormat()
+        {
+            return "jpg";
         }
     }
 
@@ -427,6 +431,9 @@ namespace Garvevio.UI.WPF.PowerPointPublisher
             get { return _saveToCloud; }
             set { _saveToCloud = value; }
         }
+
+        [XmlIgnore]
+        public dynamic SelectedCustomer { get; set; }
 
 
     }

@@ -1,6 +1,5 @@
 using Garvevio.ServiceAgents.WCFClients;
 using Microsoft.Identity.Client;
-using PowerPointPublisher.Office365;
 using System;
 using System.IO;
 using System.Windows.Forms;

@@ -2,13 +2,7 @@ using System;
 using System.Net.NetworkInformation;
 using System.Security.Cryptography.X509Certificates;
 using System.Windows.Forms;
-using Garvevio.DTO;
-using Garvevio.DTOEnums;
-using Garvevio.NET.Utils;
-using Garvevio.PBUpdateProcessor;
-using Garvevio.ServiceAgents.ServiceClients;
 using Newtonsoft.Json;
-using OfficePickers;
 
 namespace Garvevio.UI.WPF.PowerPointPublisher
 {

@@ -6,12 +6,9 @@ using System.Runtime.Serialization.Json;
 using System.Threading.Tasks;
 using System.Windows;
 using System.Windows.Forms;
-using Garvevio.DomainModel.BusinessEntity.SYS;
-using Garvevio.DomainModel.DataTransferObjects;
 using Garvevio.ServiceAgents.WCFClients;
 using Microsoft.Office.Core;
 using Microsoft.Office.Interop.PowerPoint;
-using OfficePicker;
 using Garvevio.ServiceAgents;
 using Microsoft.Identity.Client;
 using Application = Microsoft.Office.Interop.PowerPoint.Application;
@@ -25,12 +22,12 @@ namespace Garvevio.UI.WPF.PowerPointPublisher
     public partial class PublishControl : UserControl
     {
         /// <summary>
-        /// Fetches the media files of one playblock on a worker thread; the continuation always
-        /// decrements PendingTaskCount, on success or on fault.
+        /// Fetches the media files of one playblock; the continuation always decrements
+        /// PendingTaskCount, on success or on fault.
         /// </summary>
         void GetMediafiles(int playblockId)
         {
-            Task.Factory.StartNew(() => WcfClient.GetMediafilesByPlayblockId(Globals.ThisAddIn.ThisPublishingOption.AuthToken, playblockId))
+            WcfClient.GetMediafiles(Globals.ThisAddIn.ThisPublishingOption.AuthToken, playblockId, true, false, false)
                 .ContinueWith(task =>
                 {
                     // The continuation runs on a pool thread, so any UI work in the success
@@ -65,7 +62,7 @@ namespace Garvevio.UI.WPF.PowerPointPublisher
         /// </summary>
         void GetCustomers()
         {
-            Task.Factory.StartNew(() => WcfClient.GetUserCustomers(Globals.ThisAddIn.ThisPublishingOption.AuthToken))
+            WcfClient.GetFilteredCustomers(Globals.ThisAddIn.ThisPublishingOption.AuthToken, new[] { "CustomerID", "CustomerName", "Active" })
                 .ContinueWith(task =>
                 {
                     if (!task.IsFaulted)
@@ -90,7 +87,7 @@ namespace Garvevio.UI.WPF.PowerPointPublisher
 
         void GetChannels(int customerId)
         {
-            Task.Factory.StartNew(() => WcfClient.GetCustomerChannels(Globals.ThisAddIn.ThisPublishingOption.AuthToken, customerId))
+            WcfClient.GetCustomerChannels(Globals.ThisAddIn.ThisPublishingOption.AuthToken, customerId)
                 .ContinueWith(task =>
                 {
                     if (!task.IsFaulted)
@@ -114,8 +111,8 @@ namespace Garvevio.UI.WPF.PowerPointPublisher
 
         void GetPlayblocks(int channelId)
         {
-            Task.Factory.StartNew(() =>
-                    WcfClient.GetChannelPlayblocks(Globals.ThisAddIn.ThisPublishingOption.AuthToken, channelId))
+            WcfClient.GetPlayblocks(Globals.ThisAddIn.ThisPublishingOption.AuthToken, channelId,
+                    new string[] { "PlayBlockID", "Title", "Availability", "DefaultTime" })
                 .ContinueWith(task =>
                 {
                     if (!task.IsFaulted)

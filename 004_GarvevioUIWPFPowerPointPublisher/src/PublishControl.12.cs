@@ -3,7 +3,6 @@ using Microsoft.WindowsAPICodePack.Shell;
 using Microsoft.WindowsAPICodePack.Shell.PropertySystem;
 using System.Drawing.Imaging;
 using System.Windows.Forms;
-using Garvevio.Publisher;
 using System.Threading.Tasks;
 
 namespace Garvevio.UI.WPF.PowerPointPublisher

@@ -12,8 +12,6 @@ using System.Windows;
 using System.Windows.Forms;
 using System.Windows.Interop;
 using Garvevio.ServiceAgents.WCFClients;
-using Garvevio.ServiceAgents.WCFClients.ServiceReference;
-using Garvevio.ServiceAgents.Resources;
 using Message = System.Windows.Forms.Message;
 
 namespace Garvevio.UI.WPF.PowerPointPublisher

@@ -3,19 +3,25 @@ using System.Windows.Forms;
 using Microsoft.Win32;
 using System.Windows;
 using Microsoft.Office.Interop.PowerPoint;
+#if FOREIGN_API
 using OfficePicker;
+#endif
 using System.Threading.Tasks;
 using System.Net.Http;
 using System.Net.Http.Headers;
 using Microsoft.Identity.Client;
+#if FOREIGN_API
 using Garvevio.ServiceModel;
+#endif
 using Garvevio.UI.WPF.PowerPointPublisher;
 using Garvevio.Utility;
 using Garvevio;
+#if FOREIGN_API
 using Garvevio.BusinessLogic;
 using WpfOSLPButton = Garvevio.UI.WPF.PowerPointPublisher.WpfOSLPButton;
 using PowerPointPublisher.Properties;
 using PowerPointPublish.Base;
+#endif
 
 namespace Garvevio.UI.WPF.PowerPointPublisher
 {
@@ -35,6 +41,7 @@ namespace Garvevio.UI.WPF.PowerPointPublisher
             await SaveMediafile(localPath, playblockId, storageId);
         }
 
+#if FOREIGN_API // calls another product's API (see README); nothing calls it
         /// <summary>
         /// Async void, so exceptions from any step are not observed by a caller. The order matters:
         /// the playblock must exist before its ids can be used for the video and thumbnail uploads.
@@ -63,5 +70,6 @@ namespace Garvevio.UI.WPF.PowerPointPublisher
                 WindowUtils.Alert("Uploaded to Garvevio successfully and saved file to local disk.");
             }
         }
+#endif
     }
 }

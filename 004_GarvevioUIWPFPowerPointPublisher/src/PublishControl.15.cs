@@ -94,7 +94,7 @@ namespace Garvevio.UI.WPF.PowerPointPublisher
                                     dynamic toReturnObject = null;
                                     try
                                     {
-                                        string tokenId = Globals.ThisAddIn.ThisPublishingOption.AuthToken;
+                                        double tokenId = Globals.ThisAddIn.ThisPublishingOption.AuthToken;
                                         toReturnObject = await WcfClient.SaveUploadChunk(tokenId, item);
                                     }
                                     catch (Exception ex)

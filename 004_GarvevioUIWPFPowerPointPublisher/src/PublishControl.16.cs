@@ -1,6 +1,4 @@
 using Garvevio.ServiceAgents.WCFClients;
-using Garvevio.UI.WPF.PowerPointPublisher.PClasses;
-using Garvevio.UI.WPF.PowerPointPublisher.ServiceReferences.OmniAssetManifestService;
 using System;
 using System.Linq;
 using System.Windows.Forms;

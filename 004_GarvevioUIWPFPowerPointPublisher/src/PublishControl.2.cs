@@ -4,7 +4,6 @@ using System.IO;
 using System.Linq;
 using System.Net.NetworkInformation;
 using System.Windows.Forms;
-using Garvevio.UI.WPF.PowerPointPublisher.Helpers;
 using Microsoft.Office.Core;
 using Microsoft.Office.Interop.PowerPoint;
 using Garvevio.ServiceAgents.WCFClients;

@@ -4,7 +4,6 @@ using Garvevio.ServiceAgents.WCFClients;
 using System.ComponentModel.Design;
 using Newtonsoft.Json;
 using System.Reflection;
-using PickerUILibrary;
 
 namespace Garvevio.UI.WPF.PowerPointPublisher {
 	public partial class PublishControl : UserControl {

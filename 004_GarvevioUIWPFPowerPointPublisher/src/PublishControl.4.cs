@@ -3,7 +3,9 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using Microsoft.WindowsAPICodePack.Dialogs;
 using Newtonsoft.Json;
+#if DUPLICATE
 using Garvevio.GarvevioDPPAgents.Sync;
+#endif
 
 namespace Garvevio.UI.WPF.PowerPointPublisher
 {
@@ -63,6 +65,7 @@ namespace Garvevio.UI.WPF.PowerPointPublisher
         }
 
 
+#if DUPLICATE // the same member stands in PublishControl.16.cs; that copy is built
         private async void btnPublish_Click(object sender, EventArgs e)
         {
             var playblock = cmbPlayBlock.SelectedItem as PlayBlock;
@@ -117,5 +120,6 @@ namespace Garvevio.UI.WPF.PowerPointPublisher
             
             Globals.ThisAddIn.ShowPublishPane();
         }
+#endif
     }
 }

@@ -1,13 +1,5 @@
-using ASD.WinForms.Toolkit;
-using Garvevio.Services;
-using Garvevio.Services.Dto;
-using Garvevio.UI.WPF.PowerPointPublisher.CustomersGenericProxy;
-using Garvevio.UI.WPF.PowerPointPublisher.RegionesGenericProxy;
-using Garvevio.UI.WPF.PowerPointPublisher.TowerProxy;
-using Garvevio.UI.WPF.PowerPointPublisher.TrendMapsGenericProxy;
 using Microsoft.Identity.Client;
 using Newtonsoft.Json;
-using OfficePickers.Controls;
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -16,7 +8,6 @@ using System.Linq;
 using System.Net.Http.Headers;
 using System.Windows.Forms;
 using Microsoft.WindowsAPICodePack.Dialogs;
-using SShared.Controles;
 using System.Runtime.Serialization.Json;
 using System.Security.Policy;
 

@@ -2,20 +2,13 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using Garvevio.UI.WPF.PowerPointPublisher.Ads;
-using Garvevio.UI.WPF.PowerPointPublisher.Publish.DialogScreen;
 using System.Linq;
 using Microsoft.Win32;
-using PowerPointPublisher;
-using Garvevio.ServiceAgent.DataTransferObjects;
 using Microsoft.WindowsAPICodePack.Shell;
 using Application = Microsoft.Office.Interop.PowerPoint.Application;
 using OfficeCore = Microsoft.Office.Core;
 using Point = System.Drawing.Point;
 using System.Windows.Threading;
-using Garvevio.ServiceAgent.RequestResponse;
-using Garvevio.ServiceAgent.ServiceAgents.Agents;
-using Garvevio.Utility.Helpers;
 
 namespace Garvevio.UI.WPF.PowerPointPublisher
 {
@@ -87,7 +80,7 @@ namespace Garvevio.UI.WPF.PowerPointPublisher
             }));
             // Runs after Invoke returns, so the channel combo is re-enabled only once the
             // playblock UI is filled.
-            SetLoading(false, new Control[] { cmbChannel });
+            SetLoading(false, cmbChannel);
         }
     }
 }

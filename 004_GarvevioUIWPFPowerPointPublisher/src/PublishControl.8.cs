@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using Newtonsoft.Json.Linq;
-using Garvevio.BL.Common.HelperClass;
 using Garvevio.ServiceAgents;
 
 // ReSharper disable LocalizableElement

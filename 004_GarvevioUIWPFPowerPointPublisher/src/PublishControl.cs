@@ -253,8 +253,7 @@ namespace Garvevio.UI.WPF.PowerPointPublisher
         {
             if (e.ColumnIndex >= 0 && e.RowIndex >= 0)
             {
-                // Column 2 is the hidden Mediafile column, so this tooltip only fires if that
-                // column is made visible.
+                // Column 2 is the Mediafile column.
                 if (e.ColumnIndex == 2)
                 {
                     dynamic mediaObject = dgPlayblock.Rows[e.RowIndex].DataBoundItem;

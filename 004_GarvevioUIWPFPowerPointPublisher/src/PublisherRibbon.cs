@@ -1,4 +1,3 @@
-using Garvevio.API;
 using static Garvevio.UI.WPF.PowerPointPublisher.Globals;
 using Microsoft.Office.Interop.PowerPoint;
 using Microsoft.Office.Core;
@@ -9,6 +8,9 @@ namespace Garvevio.UI.WPF.PowerPointPublisher
 {
     public partial class PublisherRibbon : RibbonBase
     {
+        // Shadows the type name, so ThisAddIn.X below means the running add-in.
+        private ThisAddIn ThisAddIn { get { return Globals.ThisAddIn; } }
+
         private void btnFormat_Click(object sender, RibbonControlEventArgs e)
         {
             var frm = new Formatting();

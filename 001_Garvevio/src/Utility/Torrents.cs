@@ -68,7 +68,7 @@ namespace Garvevio.Utility
                     Directory.CreateDirectory(path);
                 }
 
-                OriginalSavePath = Path.Combine(path, FileNameWithPath);
+                OriginalSavePath = Path.Combine(path, Path.GetFileNameWithoutExtension(torrentFile));
 
                 TorrentAction = TorrentAction.Download;
             }

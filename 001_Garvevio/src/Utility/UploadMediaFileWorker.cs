@@ -66,7 +66,7 @@ namespace Garvevio.Utility
             return total;
         }
 
-        public static string FileUploadURL;
+        public static string FileUploadURL = AppSettings.Get("FileUploadURL");
 
         /////////////////////////////////////////////////////////////////////////////////////////////////////////////////
         // Static members
@@ -477,7 +477,7 @@ namespace Garvevio.Utility
 
 
 		/// <summary>
-		/// Upload a file over FTP, starting at the current file offset.
+		/// Upload a file over FTP, from the start of the file.
 		/// </summary>
 		public static bool DoFTPUpload(ref UploadMediaFile item)
 		{
@@ -504,7 +504,7 @@ namespace Garvevio.Utility
 				FileStream file = null;
 				file = new FileStream(item.LocalFilePath, FileMode.Open, FileAccess.Read);
 				item.FileLength = (int)file.Length;
-				file.Seek(item.FileOffset, SeekOrigin.Begin);
+				item.FileOffset = 0;
 
 				//First send a small chunk, then the rest in big chunks
 				int MAX_READ = 8;
@@ -863,8 +863,8 @@ namespace Garvevio.Utility
                                             else
                                             {
                                                 // If FileChecking reports the file already on FTP,
-                                                // the item is removed here, and success stays false.
-                                                _uploadQueue.RemoveAt(0);
+                                                // the item is removed below, and success stays false.
+                                                isFileExist = true;
                                             }
                                             if (success)
                                             {
