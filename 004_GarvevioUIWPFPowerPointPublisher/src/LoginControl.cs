@@ -203,7 +203,7 @@ namespace Garvevio.UI.WPF.PowerPointPublisher
                 if (!task.IsFaulted)
                 {
                     dynamic preferences = task.Result;
-                    Globals.ThisAddIn.ThisPublishingOption.UserId = preferences.UserId;
+                    Globals.ThisAddIn.ThisPublishingOption.UserId = (int)preferences.UserId;
 
                     this.Invoke(new Action(() =>
                     {
@@ -213,6 +213,7 @@ namespace Garvevio.UI.WPF.PowerPointPublisher
                             ConfigManager.dppConfig.AuthToken = Globals.ThisAddIn.ThisPublishingOption.AuthToken;
                             ConfigManager.dppConfig.Username = txtUserName.Text;
                             ConfigManager.dppConfig.Password = txtPassword.Text;
+                            EnableGbCredentialsControls(true);
                             Globals.ThisAddIn.ShowPublishPane();
                         }
                         else
@@ -250,15 +251,15 @@ namespace Garvevio.UI.WPF.PowerPointPublisher
                         {
                             dynamic loginDetail = task.Result;
 
-                            var validObj = loginDetail != null && string.IsNullOrEmpty(loginDetail.ErrorMessage.Value);
+                            var validObj = loginDetail != null && string.IsNullOrEmpty(loginDetail.ErrorMessage);
 
-                            if (validObj && (double)loginDetail.OmniAuthToken?.Value > 0)
+                            if (validObj && (double)loginDetail.OmniAuthToken > 0)
                             {
-                                OnAuthenticateUserCompleted((double)loginDetail.OmniAuthToken?.Value);
+                                OnAuthenticateUserCompleted((double)loginDetail.OmniAuthToken);
                             }
                             else
                             {
-                                var responseType = Convert.ToString(loginDetail.ErrorMessage.Value);
+                                var responseType = Convert.ToString(loginDetail.ErrorMessage);
                                 string msg = string.Empty;
                                 switch (responseType)
                                 {

@@ -183,7 +183,7 @@ namespace Garvevio.UI.WPF.PowerPointPublisher
         /// Switching to a custom size first lets the width and height below be applied as given.
         /// Custom keeps the stored dimensions; portrait swaps them, so 1080p becomes 1080 x 1920.
         /// </summary>
-        private void FormatSlideSettings()
+        internal void FormatSlideSettings()
         {
             Globals.ThisAddIn.Application.ActivePresentation.PageSetup.SlideSize = PpSlideSizeType.ppSlideSizeCustom;
             switch (Globals.ThisAddIn.ThisOptions.Layout)

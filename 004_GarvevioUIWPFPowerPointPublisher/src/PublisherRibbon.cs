@@ -16,7 +16,8 @@ namespace Garvevio.UI.WPF.PowerPointPublisher
             var frm = new Formatting();
             if (frm.ShowDialog() == DialogResult.OK)
             {
-
+                foreach (var cpt in ThisAddIn.CustomTaskPanes)
+                    (cpt.Control as PublishControl)?.FormatSlideSettings();
                 ResetPublishedControl();
             }
         }

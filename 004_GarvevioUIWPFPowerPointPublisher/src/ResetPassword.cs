@@ -52,7 +52,7 @@ namespace Garvevio.UI.WPF.PowerPointPublisher
             try
             {
                 dynamic result = await WcfClient.SendOTP(txtUserName.Text, action, otp, txtNewPassword.Text);
-                string error = result == null ? "No answer from the service." : (string)result.ErrorMessage;
+                string error = (string)result.ErrorMessage;
                 if (!string.IsNullOrEmpty(error))
                 {
                     lblStatus.Text = error;

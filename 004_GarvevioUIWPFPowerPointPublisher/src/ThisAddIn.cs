@@ -40,14 +40,8 @@ namespace Garvevio.UI.WPF.PowerPointPublisher
             _publishPane.Visible = true;
         }
 
-        /// <summary>
-        /// Fails while uploads or other service calls are pending.
-        /// </summary>
         public bool Logout()
         {
-            if (ThisPublishingOption.PendingTaskCount > 0)
-                return false;
-
             ThisPublishingOption.AuthToken = 0;
             ConfigManager.dppConfig.AuthToken = 0;
             ShowLoginPane();

@@ -48,8 +48,6 @@ namespace Microsoft.Office.Core
     {
         internal readonly List<string> Items = new List<string>();
 
-        public int Count => Items.Count;
-
         /// <summary>1-based, as in Office.</summary>
         public string Item(int index) => Items[index - 1];
     }

@@ -304,7 +304,7 @@ namespace Microsoft.Office.Interop.PowerPoint
 
         internal DocumentWindow(Presentation p) { Presentation = p; Selection = new Selection(this); }
 
-        public Presentation Presentation { get; }
+        internal readonly Presentation Presentation;
         public PpViewType ViewType { get; set; } = PpViewType.ppViewNormal;
         public Selection Selection { get; }
     }

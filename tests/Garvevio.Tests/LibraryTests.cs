@@ -68,7 +68,7 @@ namespace Garvevio.Tests
             Assert.Equal("lobby", target.Name);
             Assert.Equal(0, target.Port); // int -> long: the property types differ, so it is left alone
 
-            Assert.True(Global.GenericComparision(new Setting { Name = "a", Port = 1 }, new Wide { Name = "a", Port = 2 }) == false);
+            Assert.False(Global.GenericComparision(new Setting { Name = "a", Port = 1 }, new Wide { Name = "a", Port = 2 }));
             Assert.True(Global.CompareObjects(new Setting { Name = "a", Port = 1 }, new Setting { Name = "a", Port = 1 }));
             Assert.False(Global.CompareObjects(new List<Setting> { new Setting() }, new List<Setting>()));
 

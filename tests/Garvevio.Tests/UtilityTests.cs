@@ -123,7 +123,6 @@ namespace Garvevio.Tests
         [Fact]
         public void UploadMediaFileWorker_http_upload_uses_the_configured_url_and_reports_the_server_answer()
         {
-            System.Console.WriteLine("PROBE " + System.Configuration.ConfigurationManager.AppSettings.Count + " " + string.Join(",", System.Configuration.ConfigurationManager.AppSettings.AllKeys) + " cwd=" + Environment.CurrentDirectory + " file=" + System.AppDomain.CurrentDomain.SetupInformation.ConfigurationFile);
             Assert.Equal(AppSettings.Get("FileUploadURL"), UploadMediaFileWorker.FileUploadURL);
 
             var path = TempFile("once.bin", 20000);
@@ -217,8 +216,10 @@ namespace Garvevio.Tests
         [Fact]
         public void InternetConnection_checks_the_network_a_host_and_a_url()
         {
-            Assert.Equal(InternetConnection.IsInternetAvailable(), InternetConnection.IsServerAvailable());
-            Assert.Equal(InternetConnection.IsInternetAvailable(), InternetConnection.IsDatabaseAvailable());
+            // These three only ask whether a network interface is up.
+            Assert.True(InternetConnection.IsInternetAvailable());
+            Assert.True(InternetConnection.IsServerAvailable());
+            Assert.True(InternetConnection.IsDatabaseAvailable());
             Assert.True(InternetConnection.Ping(Global.PingServer));
 
             var listener = new HttpListener();
