@@ -65,7 +65,7 @@ namespace Garvevio.UI.WPF.PowerPointPublisher
             }
         }
         public static DPPConfig dppConfig = new DPPConfig();
-        public static readonly string DBRoamingPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), @"Garvevio.Net\Garvevio PowerPoint Publisher");
+        public static readonly string DBRoamingPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "Garvevio.Net", "Garvevio PowerPoint Publisher");
         public static readonly string DPPConfigXmlPath = Path.Combine(DBRoamingPath, @"Configuration.xml");
         public static readonly string PendingActivityPath = Path.Combine(DBRoamingPath, @"PendingArchive_MediaFiles.xml");
         public static readonly string RssFeedxmlPath = Path.Combine(DBRoamingPath, @"RssFeed.xml");

@@ -1,3 +1,4 @@
+#if DUPLICATE // only SaveMediafile and UploadFiles (PublishControl.7.cs), left out of the build, use it
 using System.ComponentModel;
 using System.IO;
 using System.Threading.Tasks;
@@ -51,3 +52,4 @@ namespace Garvevio.UI.WPF.PowerPointPublisher
         }
     }
 }
+#endif

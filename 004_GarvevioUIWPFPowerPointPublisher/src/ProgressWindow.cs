@@ -1,3 +1,4 @@
+#if DUPLICATE // only SaveMediafile and UploadFiles (PublishControl.7.cs), left out of the build, use it
 using System.Windows.Forms;
 
 namespace Garvevio.UI.WPF.PowerPointPublisher
@@ -60,3 +61,4 @@ namespace Garvevio.UI.WPF.PowerPointPublisher
         #endregion
     }
 }
+#endif

@@ -21,13 +21,14 @@ namespace Garvevio.UI.WPF.PowerPointPublisher
 {
     public partial class PublishControl : UserControl
     {
+#if DUPLICATE // LoadMediafiles, LoadCustomers (.2), LoadChannels (.2) and LoadPlayblocks (.3) load the lists
         /// <summary>
         /// Fetches the media files of one playblock; the continuation always decrements
         /// PendingTaskCount, on success or on fault.
         /// </summary>
         void GetMediafiles(int playblockId)
         {
-            WcfClient.GetMediafiles(Globals.ThisAddIn.ThisPublishingOption.AuthToken, playblockId, true, false, false)
+            WcfClient.GetMediafilesByPlayblockId(Globals.ThisAddIn.ThisPublishingOption.AuthToken, playblockId)
                 .ContinueWith(task =>
                 {
                     // The continuation runs on a pool thread, so any UI work in the success
@@ -62,7 +63,7 @@ namespace Garvevio.UI.WPF.PowerPointPublisher
         /// </summary>
         void GetCustomers()
         {
-            WcfClient.GetFilteredCustomers(Globals.ThisAddIn.ThisPublishingOption.AuthToken, new[] { "CustomerID", "CustomerName", "Active" })
+            WcfClient.GetUserCustomers(Globals.ThisAddIn.ThisPublishingOption.AuthToken)
                 .ContinueWith(task =>
                 {
                     if (!task.IsFaulted)
@@ -111,8 +112,7 @@ namespace Garvevio.UI.WPF.PowerPointPublisher
 
         void GetPlayblocks(int channelId)
         {
-            WcfClient.GetPlayblocks(Globals.ThisAddIn.ThisPublishingOption.AuthToken, channelId,
-                    new string[] { "PlayBlockID", "Title", "Availability", "DefaultTime" })
+            WcfClient.GetChannelPlayblocks(Globals.ThisAddIn.ThisPublishingOption.AuthToken, channelId)
                 .ContinueWith(task =>
                 {
                     if (!task.IsFaulted)
@@ -131,6 +131,7 @@ namespace Garvevio.UI.WPF.PowerPointPublisher
                     }
                 });
         }
+#endif
 
         void EnableControls()
         {
@@ -179,7 +180,7 @@ namespace Garvevio.UI.WPF.PowerPointPublisher
 
         private void tmHideMessage_Tick()
         {
-            UploadFiles();
+            Swf_UploadFilesAsync();
         }
 
         void OnMediafileUploadProgress()
@@ -230,10 +231,10 @@ namespace Garvevio.UI.WPF.PowerPointPublisher
                 switch (Globals.ThisAddIn.ThisOptions.SavingOption)
                 {
                     case DBPPTSavingOption.Video:
-                        await SaveVideo(playblockId, storageId);
+                        await CreateAndSaveVideoAsync(playblockId, storageId);
                         break;
                     case DBPPTSavingOption.Picture:
-                        await SaveImage(playblockId, storageId);
+                        await PublishPlayblock(playblockId, storageId);
                         break;
                 }
             }

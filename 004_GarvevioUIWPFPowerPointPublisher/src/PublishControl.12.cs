@@ -63,7 +63,7 @@ namespace Garvevio.UI.WPF.PowerPointPublisher
                         lblStatus.Text = "Creating slides... " + String.Format("{0,3}", i);
                         // Each upload is awaited before the next slide is exported, so slides are
                         // uploaded one after another in order.
-                        await SaveMediafile(fileLocalPath, playblockId, storageId, i);
+                        await stageCtr(fileLocalPath, storageId, playblockId, i);
                     }
                     lblStatus.Text = "Creating slides... done";
 
@@ -82,7 +82,7 @@ namespace Garvevio.UI.WPF.PowerPointPublisher
                         lblStatus.Text = "Creating slide... done";
                         // Passing 0 marks a single-slide upload. In the all-slides branch the
                         // slide number is passed instead.
-                        await SaveMediafile(fileLocalPath, playblockId, storageId, 0);
+                        await stageCtr(fileLocalPath, storageId, playblockId, 0);
                     }
                     catch (Exception)
                     {

@@ -104,7 +104,7 @@ namespace Garvevio.UI.WPF.PowerPointPublisher
                     }
                     // Runs the upload without awaiting it, so this method returns before the
                     // upload finishes.
-                    Task.Run(() => { UploadFiles(); });
+                    Swf_UploadFilesAsync();
                 }
             }
             catch(Exception ex)

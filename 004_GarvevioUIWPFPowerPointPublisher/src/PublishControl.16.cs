@@ -17,9 +17,8 @@ namespace Garvevio.UI.WPF.PowerPointPublisher
         /// </summary>
         private async void btnPublish_Click(object sender, EventArgs e)
         {
-            // Saved is read through dynamic and compared to -1, the Office tri-state value for
-            // true, so any other value is treated as unsaved.
-            if (((dynamic)Globals.ThisAddIn.Application.ActivePresentation).Saved != -1)
+            // Any Saved value other than the Office tri-state true is treated as unsaved.
+            if (Globals.ThisAddIn.Application.ActivePresentation.Saved != Microsoft.Office.Core.MsoTriState.msoTrue)
             {
                 MessageBox.Show("Please save slides before publishing.", "GarvevioOMNI", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;
@@ -72,7 +71,7 @@ namespace Garvevio.UI.WPF.PowerPointPublisher
                 // The count goes up before the await; the finally block lowers it on success and
                 // on error alike.
                 Globals.ThisAddIn.ThisPublishingOption.PendingTaskCount += 1;
-                await this.SaveFileToLocalDisk(ConfigManager.dppConfig.LastSelectedPlayblockId, Globals.ThisAddIn.ThisPublishingOption.LastSelectedStorageId);
+                await this.PublishPresentation(ConfigManager.dppConfig.LastSelectedPlayblockId, Globals.ThisAddIn.ThisPublishingOption.LastSelectedStorageId);
                 // Invoke runs the re-enable on the control's UI thread.
                 this.Invoke(new Action(() => {
                     this.btnPublish.Enabled = true;

@@ -1,6 +1,8 @@
 using Garvevio.ServiceAgents.WCFClients;
 using System;
 using System.Collections.Generic;
+using System.Linq;
+using Newtonsoft.Json.Linq;
 using System.Windows.Forms;
 
 namespace Garvevio.UI.WPF.PowerPointPublisher
@@ -42,9 +44,9 @@ namespace Garvevio.UI.WPF.PowerPointPublisher
             }
             else
             {
-                // Throws at the loop if the grid's DataSource is not a List<object>; each item
-                // needs a bool IsDelete or the cast fails.
-                var selectedSchedules = dgPlayblock.DataSource as List<object>;
+                // Throws if the grid's DataSource is not a JArray; each item needs a bool IsDelete
+                // or the cast fails.
+                var selectedSchedules = (dgPlayblock.DataSource as JArray).ToList<object>();
                 int counter = 0;
                 foreach (dynamic schedule in selectedSchedules)
                 {
@@ -53,7 +55,7 @@ namespace Garvevio.UI.WPF.PowerPointPublisher
                         counter += 1;
                     }
                 }
-                // With nothing marked, no dialog appears and the status line is left as it was.
+                // With nothing marked, no dialog appears and the inactive PPT items are archived.
                 if (counter > 0)
                 {
                     var result = MessageBox.Show(string.Format("Are you sure you want to delete {0} file(s)?", counter), "GarvevioOMNI", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk);
@@ -82,6 +84,11 @@ namespace Garvevio.UI.WPF.PowerPointPublisher
                             lblStatus.Text = "";
                             break;
                     }
+                }
+                else
+                {
+                    await DeletedMediafiles(selectedSchedules, 0);
+                    LoadMediafiles();
                 }
             }
         }

@@ -17,7 +17,9 @@ namespace Garvevio.UI.WPF.PowerPointPublisher
     {
         List<string> ScheduleNames = new List<string>();
         List<string> GridText = new List<string>();
+#if DUPLICATE
         ProgressWindow _progressWindow;
+#endif
 
         private void AddEventHandler()
         {
@@ -35,6 +37,7 @@ namespace Garvevio.UI.WPF.PowerPointPublisher
             mnuItemEdit.Click += new EventHandler(onEditItem);
             mnuItemDownload.Click += new EventHandler(onDownloadItem);
             mnuItemDownloadFile.Click += new EventHandler(onDownloadFile);
+            btnUpdatePlayblock.Click += new EventHandler(btnUpdatePlayblock_Click);
             btnUpdatePlayblock.Click += new EventHandler(btnDeleteSchedule_Click);
             chkExpired.CheckedChanged += new EventHandler(RefreshPlayblockFiles);
             chkFuture.CheckedChanged += new EventHandler(RefreshPlayblockFiles);
@@ -58,6 +61,7 @@ namespace Garvevio.UI.WPF.PowerPointPublisher
             lblStatus.Text = status;
         }
 
+#if DUPLICATE // only UploadFiles (.7), left out of the build, shows it
         private void ShowProgress(bool show)
         {
             Invoke(new Action(() =>
@@ -67,6 +71,7 @@ namespace Garvevio.UI.WPF.PowerPointPublisher
                 _progressWindow.Visible = show;
             }));
         }
+#endif
 
         /// <summary>
         /// Blocks until PowerPoint has finished writing the video started by CreateVideo.

@@ -7,6 +7,8 @@ using System.Windows.Forms;
 using Microsoft.Office.Core;
 using Microsoft.Office.Interop.PowerPoint;
 using Garvevio.ServiceAgents.WCFClients;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
 
 namespace Garvevio.UI.WPF.PowerPointPublisher
 {
@@ -58,7 +60,8 @@ namespace Garvevio.UI.WPF.PowerPointPublisher
                 // Without this the grid would add a column for every member of the bound objects
                 // instead of using only the designer columns.
                 dgPlayblock.AutoGenerateColumns = false;
-                dgPlayblock.DataSource = mediafiles;
+                // A JArray gives the grid its items' members, so the columns bind by name.
+                dgPlayblock.DataSource = new JArray(mediafiles);
                 gbSchedule.Visible = true;
                 gbPublish.Visible = true;
                 btnUpdatePlayblock.Text = "Delete";
@@ -106,7 +109,7 @@ namespace Garvevio.UI.WPF.PowerPointPublisher
                         // throw inside the continuation.
                         if (!task.IsFaulted)
                         {
-                            OnCustomersGetCompleted(task.Result);
+                            OnCustomersGetCompleted(JsonConvert.DeserializeObject<List<object>>(task.Result.ToString()));
                             return;
                         }
                         this.Invoke(new Action(() =>
@@ -224,7 +227,8 @@ namespace Garvevio.UI.WPF.PowerPointPublisher
             // combo does not trigger a reload.
             if (customer?.CustomerID > 0)
             {
-                ConfigManager.dppConfig.LastSelectedCustomerId = customer.CustomerID;
+                ConfigManager.dppConfig.LastSelectedCustomerId = (int)customer.CustomerID;
+                ConfigManager.dppConfig.SelectedCustomer = customer;
                 // Channels and play blocks depend on the customer, so both lists are cleared
                 // before the new channels arrive.
                 cmbChannel.DataSource = null;
@@ -245,7 +249,7 @@ namespace Garvevio.UI.WPF.PowerPointPublisher
                     {
                         if (!task.IsFaulted)
                         {
-                            OnChannelsGetCompleted(task.Result);
+                            OnChannelsGetCompleted(JsonConvert.DeserializeObject<List<object>>(task.Result.ToString()));
                             return;
                         }
                         this.Invoke(new Action(() =>

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Windows.Forms;
 using Garvevio.ServiceAgents.WCFClients;
 using System.ComponentModel.Design;
@@ -14,10 +15,10 @@ namespace Garvevio.UI.WPF.PowerPointPublisher {
 		private void Channel_SelectionChanged(object sender, EventArgs e) {
 			if (cmbChannel.SelectedItem != null && ((dynamic)cmbChannel.SelectedItem).ChannelID > 0) {
 				var config = ConfigManager.dppConfig;
-				config.LastSelectedChannelId = ((dynamic)cmbChannel.SelectedItem).ChannelID;
+				config.LastSelectedChannelId = (int)((dynamic)cmbChannel.SelectedItem).ChannelID;
 
 				var pubOption = Globals.ThisAddIn.ThisPublishingOption;
-				pubOption.LastSelectedStorageId = ((dynamic)cmbChannel.SelectedItem).StorageId;
+				pubOption.LastSelectedStorageId = (int)((dynamic)cmbChannel.SelectedItem).StorageId;
 					
 				// Clears the old channel's blocks before the reload, so they are not shown while
 				// the new list loads.
@@ -45,7 +46,7 @@ namespace Garvevio.UI.WPF.PowerPointPublisher {
 							SetLoading(false, cmbChannel);
 						}
 						else {
-							OnPlayblocksGetCompleted(task.Result);
+							OnPlayblocksGetCompleted(JsonConvert.DeserializeObject<List<object>>(task.Result.ToString()));
 						}
 					});
 			}

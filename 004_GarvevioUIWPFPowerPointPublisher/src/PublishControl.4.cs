@@ -39,7 +39,7 @@ namespace Garvevio.UI.WPF.PowerPointPublisher
                 // The selection is remembered even when editing is blocked, so the same block is
                 // offered next time.
                 ConfigManager.dppConfig.LastSelectedPlayblockId = (int)selectedPlayBlock.PlayBlockID;
-                txtDuration.Text = (string)selectedPlayBlock.DefaultTime;
+                txtDuration.Text = selectedPlayBlock.DefaultTime.ToString();
 
                 LoadMediafiles();
 

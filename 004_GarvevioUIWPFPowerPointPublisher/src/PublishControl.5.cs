@@ -1,5 +1,6 @@
 using Microsoft.Identity.Client;
 using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -41,7 +42,7 @@ namespace Garvevio.UI.WPF.PowerPointPublisher
                         cmbCustomer.ValueMember = "CustomerID";
                         // The combo is still bound while hidden, keeping its selected value equal
                         // to the lone customer.
-                        cmbCustomer.DataSource = customers;
+                        cmbCustomer.DataSource = new JArray(customers);
 
                         lblCustomer.Text = customers[0].CustomerName;
                         lblCustomer.Tag = customers[0].CustomerID;
@@ -51,7 +52,7 @@ namespace Garvevio.UI.WPF.PowerPointPublisher
 
                         // Stored so that the same customer is placed first when several are
                         // offered later.
-                        ConfigManager.dppConfig.LastSelectedCustomerId = customers[0].CustomerID;
+                        ConfigManager.dppConfig.LastSelectedCustomerId = (int)customers[0].CustomerID;
                     }
                     else
                     {
@@ -74,7 +75,7 @@ namespace Garvevio.UI.WPF.PowerPointPublisher
 
                         // Binding happens after reordering so the first item shown is the
                         // remembered customer.
-                        cmbCustomer.DataSource = customers;
+                        cmbCustomer.DataSource = new JArray(customers);
                     }
                 }));
             

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Linq;
+using Newtonsoft.Json.Linq;
 using Microsoft.Win32;
 using Microsoft.WindowsAPICodePack.Shell;
 using Application = Microsoft.Office.Interop.PowerPoint.Application;
@@ -32,7 +33,7 @@ namespace Garvevio.UI.WPF.PowerPointPublisher
                 {
                     cmbPlayBlock.DisplayMember = "Title";
                     cmbPlayBlock.ValueMember = "PlayBlockID";
-                    cmbPlayBlock.DataSource = playblocks;
+                    cmbPlayBlock.DataSource = new JArray(playblocks);
                     var pb = playblocks[0];
                     lblPlayBlock.Text = pb.Title;
                     lblPlayBlock.Tag = pb.PlayBlockID;
@@ -40,19 +41,19 @@ namespace Garvevio.UI.WPF.PowerPointPublisher
                     cmbPlayBlock.Visible = false;
                     // A single playblock is remembered as the last selection so a later
                     // multi-block load puts it first.
-                    ConfigManager.dppConfig.LastSelectedPlayblockId = pb.PlayBlockID;
-                    // Availability values 0, 1, 3 and 4 mark subscribed content, so publishing and
-                    // updating stay disabled.
+                    ConfigManager.dppConfig.LastSelectedPlayblockId = (int)pb.PlayBlockID;
+                    // Availability values 0, 1, 3 and 4 allow editing; any other value, including 2
+                    // (subscribed content), disables publishing and updating.
                     if (pb.Availability == 0 || pb.Availability == 1 || pb.Availability == 3 || pb.Availability == 4)
+                    {
+                        btnPublish.Enabled = true;
+                        btnUpdatePlayblock.Enabled = true;
+                    }
+                    else
                     {
                         btnPublish.Enabled = false;
                         btnUpdatePlayblock.Enabled = false;
                         lblStatus.Text = "Playblock content is subcribed, editing is not allowed.";
-                    }
-                    else
-                    {
-                        btnPublish.Enabled = true;
-                        btnUpdatePlayblock.Enabled = true;
                     }
                 }
                 else
@@ -75,7 +76,7 @@ namespace Garvevio.UI.WPF.PowerPointPublisher
                     }
                     // DataSource is set after DisplayMember and ValueMember so the combo binds
                     // with the right columns.
-                    cmbPlayBlock.DataSource = playblocks;
+                    cmbPlayBlock.DataSource = new JArray(playblocks);
                 }
             }));
             // Runs after Invoke returns, so the channel combo is re-enabled only once the

@@ -14,6 +14,7 @@ namespace Garvevio.UI.WPF.PowerPointPublisher
     {
         #region METHODS
 
+#if DUPLICATE // PublishPresentation (.11) dispatches the publish, to CreateAndSaveVideoAsync (.14)
         private async Task SaveFileToLocalDisk(int playblockId, int storageId)
         {
             try
@@ -48,6 +49,7 @@ namespace Garvevio.UI.WPF.PowerPointPublisher
                 Console.WriteLine(ex.Message);
             }
         }
+#endif
 
         private string GetFileLocalPath(string fileName)
         {
@@ -71,6 +73,7 @@ namespace Garvevio.UI.WPF.PowerPointPublisher
             }
         }
 
+#if DUPLICATE // PublishPlayblock (.12) exports all slides or the current one
         private async Task SaveImage(int playblockId, int storageId)
         {
             try
@@ -92,6 +95,7 @@ namespace Garvevio.UI.WPF.PowerPointPublisher
                 Console.WriteLine(ex.Message);
             }
         }
+#endif
 
         private void SavePPTFile()
         {
@@ -223,6 +227,7 @@ namespace Garvevio.UI.WPF.PowerPointPublisher
             }
         }
 
+#if DUPLICATE // stageCtr (.13) registers and queues each file; Swf_UploadFilesAsync (.15) uploads the queue
         private async Task SaveMediafile(string filePath, int playblockId, int storageId, int slideIndex = 0)
         {
             try
@@ -261,6 +266,7 @@ namespace Garvevio.UI.WPF.PowerPointPublisher
                 Globals.ThisAddIn.Log(ex.Message);
             }
         }
+#endif
         #endregion
     }
 }

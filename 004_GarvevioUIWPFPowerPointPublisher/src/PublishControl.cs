@@ -6,6 +6,7 @@ using System.Configuration;
 using System.Threading.Tasks;
 using System.Security.AccessControl;
 using Garvevio.ServiceAgents.WCFClients;
+using Newtonsoft.Json;
 
 namespace Garvevio.UI.WPF.PowerPointPublisher
 {
@@ -133,7 +134,7 @@ namespace Garvevio.UI.WPF.PowerPointPublisher
 
         /// <summary>
         /// Closing is cancelled while _pendingUploads is non-empty, so the presentation stays open
-        /// until UploadFiles drains the list. The config is serialized first, so settings persist
+        /// until Swf_UploadFilesAsync drains the list. The config is serialized first, so settings persist
         /// even when the close is cancelled.
         /// </summary>
         private void Application_PresentationBeforeClose(Microsoft.Office.Interop.PowerPoint.Presentation Pres, ref bool Cancel)
@@ -142,7 +143,7 @@ namespace Garvevio.UI.WPF.PowerPointPublisher
             if (_pendingUploads.Count > 0)
             {
                 Cancel = true;
-                UploadFiles();
+                Swf_UploadFilesAsync();
                 MessageBox.Show("Files are being uploaded. Do not close application.", "GarvevioOMNI", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
         }
@@ -158,7 +159,7 @@ namespace Garvevio.UI.WPF.PowerPointPublisher
             // but never creates one.
             if (Globals.ThisAddIn.ThisPublishingOption.AuthToken > 0d)
             {
-                Globals.ThisAddIn.ThisPublishingOption.AuthToken = await WcfClient.AuthenticateCustomer(ConfigManager.dppConfig.SelectedCustomer.CustomerID);
+                Globals.ThisAddIn.ThisPublishingOption.AuthToken = await WcfClient.AuthenticateCustomer((int)ConfigManager.dppConfig.SelectedCustomer.CustomerID);
             }
         }
 
@@ -168,15 +169,17 @@ namespace Garvevio.UI.WPF.PowerPointPublisher
             {
                 case 0: // delete inactive files
                     // Only items with XStatus "0" and a "pptx" or "ppt" extension are archived;
-                    // other media in the list are left alone. Any toDelete other than 0 does
-                    // nothing.
+                    // other media in the list are left alone.
                     var _inactiveMedias = mediaFiles.FindAll(x => (string)((dynamic)x).XStatus == "0" && ((string)((dynamic)x).FileExt=="pptx" || (string)((dynamic)x).FileExt=="ppt"));
                     foreach (dynamic _medFile in _inactiveMedias)
                     {
                         // Archives are awaited one at a time, so a fault on one item stops the
                         // rest of the loop.
-                        Boolean _result = await WcfClient.ArchivePPTFile(Globals.ThisAddIn.ThisPublishingOption.AuthToken, _medFile.MediaID);
+                        Boolean _result = await WcfClient.ArchivePPTFile(Globals.ThisAddIn.ThisPublishingOption.AuthToken, (int)_medFile.MediaID);
                     }
+                    break;
+                default: // delete the files marked for delete
+                    await DeleteAllImages(toDelete, mediaFiles);
                     break;
             }
         }
@@ -199,7 +202,7 @@ namespace Garvevio.UI.WPF.PowerPointPublisher
                 {
                     if (!task.IsFaulted)
                     {
-                        OnMediafilesGetCompleted(task.Result);
+                        OnMediafilesGetCompleted(JsonConvert.DeserializeObject<List<object>>(task.Result.ToString()));
                     }
                     else
                     {

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
+using Newtonsoft.Json.Linq;
 
 namespace Garvevio.UI.WPF.PowerPointPublisher
 {
@@ -32,7 +33,7 @@ namespace Garvevio.UI.WPF.PowerPointPublisher
                 {
                     cmbChannel.DisplayMember = "ChannelName";
                     cmbChannel.ValueMember = "ChannelID";
-                    cmbChannel.DataSource = channels;
+                    cmbChannel.DataSource = new JArray(channels);
 
                     // A single channel is shown as fixed text; its ID is kept in Tag, and it
                     // becomes the remembered selection.
@@ -42,7 +43,7 @@ namespace Garvevio.UI.WPF.PowerPointPublisher
                     cmbChannel.Visible = false;
                     lblChannel.Visible = true;
 
-                    ConfigManager.dppConfig.LastSelectedChannelId = channels[0].ChannelID;
+                    ConfigManager.dppConfig.LastSelectedChannelId = (int)channels[0].ChannelID;
                 }
                 else
                 {
@@ -70,7 +71,7 @@ namespace Garvevio.UI.WPF.PowerPointPublisher
                     }
 
                     // Bound last, so the combo box shows the reordered list.
-                    cmbChannel.DataSource = channels;
+                    cmbChannel.DataSource = new JArray(channels);
                 }
             }));
 

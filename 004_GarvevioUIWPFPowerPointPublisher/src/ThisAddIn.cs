@@ -40,10 +40,15 @@ namespace Garvevio.UI.WPF.PowerPointPublisher
             _publishPane.Visible = true;
         }
 
+        /// <summary>
+        /// A fresh publish pane replaces the old one, so the next login loads its own customers.
+        /// </summary>
         public bool Logout()
         {
             ThisPublishingOption.AuthToken = 0;
             ConfigManager.dppConfig.AuthToken = 0;
+            CustomTaskPanes.Remove(_publishPane);
+            _publishPane = CustomTaskPanes.Add(new PublishControl(), PublishingOptions.GARVEVIONET);
             ShowLoginPane();
             return true;
         }
