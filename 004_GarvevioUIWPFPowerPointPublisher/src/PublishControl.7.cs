@@ -86,7 +86,7 @@ namespace Garvevio.UI.WPF.PowerPointPublisher
                 // GetSlideFileName, so the name and the exported format agree.
                 localPath = Path.ChangeExtension(localPath, ConfigManager.GetPPTSlideFormat());
 
-                Globals.ThisAddIn.Application.ActivePresentation.Slides[1].Export(localPath, ConfigManager.GetPPTSlideFormat(), (int)Globals.ThisAddIn.Application.ActivePresentation.SlideMaster.Width, (int)Globals.ThisAddIn.Application.ActivePresentation.SlideMaster.Height);
+                Globals.ThisAddIn.Application.ActivePresentation.Slides[1].Export(localPath, ConfigManager.GetPPTSlideFormat(), Globals.ThisAddIn.Application.ActivePresentation.SlideMaster.Width, Globals.ThisAddIn.Application.ActivePresentation.SlideMaster.Height);
 
                 await SaveMediafile(localPath, playblockId, storageId);
             }

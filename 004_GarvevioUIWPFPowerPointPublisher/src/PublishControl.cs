@@ -134,8 +134,8 @@ namespace Garvevio.UI.WPF.PowerPointPublisher
 
         /// <summary>
         /// Closing is cancelled while _pendingUploads is non-empty, so the presentation stays open
-        /// until Swf_UploadFilesAsync drains the list. The config is serialized first, so settings persist
-        /// even when the close is cancelled.
+        /// until Swf_UploadFilesAsync drains the list. The config is serialized first, so settings
+        /// persist even when the close is cancelled.
         /// </summary>
         private void Application_PresentationBeforeClose(Microsoft.Office.Interop.PowerPoint.Presentation Pres, ref bool Cancel)
         {
@@ -202,6 +202,8 @@ namespace Garvevio.UI.WPF.PowerPointPublisher
                 {
                     if (!task.IsFaulted)
                     {
+                        // Read again as Json.NET objects, as for the other lists: their dates come
+                        // as DateTime, and bound as a JArray their members show in the grid.
                         OnMediafilesGetCompleted(JsonConvert.DeserializeObject<List<object>>(task.Result.ToString()));
                     }
                     else
