@@ -61,8 +61,8 @@ namespace Garvevio.UI.WPF.PowerPointPublisher
                         fileLocalPath = GetFileLocalPath(GetSlideFileName());
                         Globals.ThisAddIn.Application.ActivePresentation.Slides[i].Export(fileLocalPath, "jpg", widthXAxis, heightXAxis);
                         lblStatus.Text = "Creating slides... " + String.Format("{0,3}", i);
-                        // Each upload is awaited before the next slide is exported, so slides are
-                        // uploaded one after another in order.
+                        // Each file is registered before the next slide is exported, so the slides
+                        // are queued for upload in order.
                         await stageCtr(fileLocalPath, storageId, playblockId, i);
                     }
                     lblStatus.Text = "Creating slides... done";
