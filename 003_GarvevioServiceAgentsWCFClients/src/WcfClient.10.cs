@@ -75,10 +75,8 @@ namespace Garvevio.ServiceAgents.WCFClients
                 channelId = channelId
             };
 
-            // The fetched response is never read; the returned list is always empty regardless of
-            // what the service sends back.
             JsonObject channelScheduleXml = await MakeRequest("db_getplanbychannelid2", args);
-            var channelSchedule = new List<object>();
+            var channelSchedule = JsonConvert.DeserializeObject<List<object>>(channelScheduleXml["DB_GetPlanByChannelId2Result"].ToString());
 
             return channelSchedule;
         }

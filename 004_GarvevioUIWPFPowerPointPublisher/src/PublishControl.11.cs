@@ -23,12 +23,12 @@ namespace Garvevio.UI.WPF.PowerPointPublisher
     {
 #if DUPLICATE // LoadMediafiles, LoadCustomers (.2), LoadChannels (.2) and LoadPlayblocks (.3) load the lists
         /// <summary>
-        /// Fetches the media files of one playblock; the continuation always decrements
-        /// PendingTaskCount, on success or on fault.
+        /// Fetches the media files of one playblock on a worker thread; the continuation always
+        /// decrements PendingTaskCount, on success or on fault.
         /// </summary>
         void GetMediafiles(int playblockId)
         {
-            WcfClient.GetMediafilesByPlayblockId(Globals.ThisAddIn.ThisPublishingOption.AuthToken, playblockId)
+            Task.Factory.StartNew(() => WcfClient.GetMediafilesByPlayblockId(Globals.ThisAddIn.ThisPublishingOption.AuthToken, playblockId))
                 .ContinueWith(task =>
                 {
                     // The continuation runs on a pool thread, so any UI work in the success
@@ -63,7 +63,7 @@ namespace Garvevio.UI.WPF.PowerPointPublisher
         /// </summary>
         void GetCustomers()
         {
-            WcfClient.GetUserCustomers(Globals.ThisAddIn.ThisPublishingOption.AuthToken)
+            Task.Factory.StartNew(() => WcfClient.GetUserCustomers(Globals.ThisAddIn.ThisPublishingOption.AuthToken))
                 .ContinueWith(task =>
                 {
                     if (!task.IsFaulted)
@@ -88,7 +88,7 @@ namespace Garvevio.UI.WPF.PowerPointPublisher
 
         void GetChannels(int customerId)
         {
-            WcfClient.GetCustomerChannels(Globals.ThisAddIn.ThisPublishingOption.AuthToken, customerId)
+            Task.Factory.StartNew(() => WcfClient.GetCustomerChannels(Globals.ThisAddIn.ThisPublishingOption.AuthToken, customerId))
                 .ContinueWith(task =>
                 {
                     if (!task.IsFaulted)
@@ -112,7 +112,8 @@ namespace Garvevio.UI.WPF.PowerPointPublisher
 
         void GetPlayblocks(int channelId)
         {
-            WcfClient.GetChannelPlayblocks(Globals.ThisAddIn.ThisPublishingOption.AuthToken, channelId)
+            Task.Factory.StartNew(() =>
+                    WcfClient.GetChannelPlayblocks(Globals.ThisAddIn.ThisPublishingOption.AuthToken, channelId))
                 .ContinueWith(task =>
                 {
                     if (!task.IsFaulted)

@@ -17,9 +17,6 @@ namespace Garvevio.UI.WPF.PowerPointPublisher
     {
         List<string> ScheduleNames = new List<string>();
         List<string> GridText = new List<string>();
-#if DUPLICATE
-        ProgressWindow _progressWindow;
-#endif
 
         private void AddEventHandler()
         {
@@ -60,18 +57,6 @@ namespace Garvevio.UI.WPF.PowerPointPublisher
         {
             lblStatus.Text = status;
         }
-
-#if DUPLICATE // only UploadFiles (.7), left out of the build, shows it
-        private void ShowProgress(bool show)
-        {
-            Invoke(new Action(() =>
-            {
-                if (_progressWindow == null || _progressWindow.IsDisposed)
-                    _progressWindow = new ProgressWindow();
-                _progressWindow.Visible = show;
-            }));
-        }
-#endif
 
         /// <summary>
         /// Blocks until PowerPoint has finished writing the video started by CreateVideo.

@@ -187,6 +187,7 @@ namespace Garvevio.Tests
         {
             Assert.Equal(new long[] { 401 }, Ids(await WcfClient.MediaPlanByChannelIdMachineGet(201, 501), "MediaID"));
             Assert.Empty(await WcfClient.MediaPlanByChannelIdMachineGet(204, 501));
+            Assert.Equal(new long[] { 401 }, (await new WcfClient().GetChannelSchedule(201)).Select(i => (long)((JObject)i)["MediaID"]));
             Assert.Equal(new long[] { 403 }, Ids(await WcfClient.FutureMediaPlanGet(201), "MediaID"));
             Assert.True(await new WcfClient().PlayerChannelSave(AnnaToken.Value, 502, 201));
             Assert.Equal(new long[] { 401 }, Ids(await WcfClient.MediaPlanByChannelIdMachineGet(201, 502), "MediaID"));
