@@ -27,7 +27,7 @@ namespace Garvevio {
         public const int MOD_WIN = 0x8;
 
         /// <summary>
-        /// Returns the atom used as the hotkey ID, or 0 if the atom could not be created; the
+        /// Returns the atom used as the hotkey ID, or 0 if the hotkey could not be registered; the
         /// caller must pass it to UnregisterGlobalHotKey.
         /// </summary>
         public static short RegisterGlobalHotKey(IntPtr handle, Keys hotkey, int modifiers, string atomName) {
@@ -46,9 +46,9 @@ namespace Garvevio {
                     throw new System.Exception("Unable to register hotkey.");
                 }
             } catch(System.Exception e) {
-                // On failure, any registration and the atom are released; the nonzero ID is still
-                // returned.
+                // On failure, any registration and the atom are released and zero is returned.
                 UnregisterGlobalHotKey(handle, hotKeyId);
+                hotKeyId = 0;
                 Trace.WriteLine(e);
             }
             return hotKeyId;
