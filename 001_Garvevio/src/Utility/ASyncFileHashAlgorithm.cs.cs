@@ -140,10 +140,11 @@ namespace Garvevio.Utility
                 }
                 while (readBytes != 0 && !_cancel);
 
-                // After a cancel, the algorithm is left mid-stream without a final block, and null
+                // After a cancel, the algorithm is reset without a final block, and null
                 // is returned.
                 if (_cancel)
                 {
+                    _hashAlgorithm.Initialize();
                     _hash = null;
                     return null;
                 }
