@@ -377,9 +377,20 @@ namespace Garvevio {
                             }
                         }
 
-                        // Every property, including those already checked above, is finally
-                        // compared by its string form, so values whose ToString matches are
-                        // treated as equal.
+                        // Indexed properties are compared element by element over the enumerable
+                        // objects themselves. Every other property, including those already checked
+                        // above, is finally compared by its string form, so values whose ToString
+                        // matches are treated as equal.
+                        if(pi.GetIndexParameters().Count() != 0) {
+                            if(expected is System.Collections.IEnumerable && actual is System.Collections.IEnumerable) {
+                                List<object> e1 = ((System.Collections.IEnumerable)expected).Cast<object>().ToList();
+                                List<object> e2 = ((System.Collections.IEnumerable)actual).Cast<object>().ToList();
+                                if(e1.Count != e2.Count || !e1.Zip(e2, (a, b) => (a == null && b == null) || (System.Convert.ToString(a) == System.Convert.ToString(b) && CompareObjects<object>(a, b))).All(r => r)) {
+                                    throw new System.Exception("Objects do not match");
+                                }
+                            }
+                            continue;
+                        }
                         object x = pi.GetIndexParameters().Count() != 0 ? pi.GetValue(expected, new object[] { 0 }) : pi.GetValue(expected, null);
                         object y = pi.GetIndexParameters().Count() != 0 ? pi.GetValue(actual, new object[] { 0 }) : pi.GetValue(actual, null);
 

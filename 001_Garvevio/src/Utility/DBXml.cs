@@ -37,9 +37,8 @@ namespace Garvevio.Utility
             }
             else
             {
-                // When the file is locked, casting a bare Object to T throws InvalidCastException
-                // unless T is object itself.
-                return (T)new Object();
+                // When the file is locked, the default value of T is returned.
+                return default(T);
             }
         }
 
@@ -221,9 +220,23 @@ namespace Garvevio.Utility
                                 throw new Exception("Objects do not match");
                             }
                         }
-                        // Every property, including lists and classes already handled above, ends
-                        // with a string-form comparison. For strings and value types this is the
-                        // only check.
+                        // Indexed properties are compared element by element over the enumerable
+                        // objects themselves. Every other property, including lists and classes
+                        // already handled above, ends with a string-form comparison. For strings
+                        // and value types this is the only check.
+                        if (property.GetIndexParameters().Length > 0)
+                        {
+                            if (expected is IEnumerable && actual is IEnumerable)
+                            {
+                                List<object> e1 = ((IEnumerable)expected).Cast<object>().ToList();
+                                List<object> e2 = ((IEnumerable)actual).Cast<object>().ToList();
+                                if (e1.Count != e2.Count || !e1.Zip(e2, (a, b) => (a == null && b == null) || (Convert.ToString(a) == Convert.ToString(b) && CompareObjects<object>(a, b))).All(r => r))
+                                {
+                                    throw new Exception("Objects do not match");
+                                }
+                            }
+                            continue;
+                        }
                         object expectedValue1 = property.GetIndexParameters().Length > 0 ? property.GetValue(expected, new object[] { 0 }) : property.GetValue(expected, null);
                         object actualValue1 = property.GetIndexParameters().Length > 0 ? property.GetValue(actual, new object[] { 0 }) : property.GetValue(actual, null);
 
