@@ -105,6 +105,10 @@ namespace Garvevio.Utility
             {
                 DBTrace.Write(ex);
             }
+            finally
+            {
+                objFileStream.Close();
+            }
 
             return false;
         }
@@ -115,17 +119,20 @@ namespace Garvevio.Utility
         /// </summary>
         public bool Download(string serverIP, string username, string password, string filePath, string fileName)
         {
+            FileStream outputStream = null;
+            FtpWebResponse response = null;
+            Stream ftpStream = null;
             try
             {
-                FileStream outputStream = new FileStream(filePath + @"\" + fileName, FileMode.Create);
+                outputStream = new FileStream(filePath + @"\" + fileName, FileMode.Create);
 
                 FtpWebRequest request = (FtpWebRequest)FtpWebRequest.Create(new Uri("ftp://" + serverIP + "/" + fileName));
                 request.Method = WebRequestMethods.Ftp.DownloadFile;
 
                 request.UseBinary = true;
                 request.Credentials = new NetworkCredential(username, password);
-                FtpWebResponse response = (FtpWebResponse)request.GetResponse();
-                Stream ftpStream = response.GetResponseStream();
+                response = (FtpWebResponse)request.GetResponse();
+                ftpStream = response.GetResponseStream();
                 long contentLength = response.ContentLength;
                 int bufferSize = 2048;
                 int readCount;
@@ -146,6 +153,12 @@ namespace Garvevio.Utility
             catch (Exception ex)
             {
                 DBTrace.Write(ex);
+            }
+            finally
+            {
+                if (ftpStream != null) ftpStream.Close();
+                if (outputStream != null) outputStream.Close();
+                if (response != null) response.Close();
             }
 
             return false;
