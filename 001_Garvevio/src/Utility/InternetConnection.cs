@@ -136,6 +136,7 @@ namespace Garvevio.Utility
 
                         // Returns before delivery. Errors during sending are raised on the async
                         // completion, not in this catch.
+                        smtp.SendCompleted += (s, e) => { msg.Dispose(); smtp.Dispose(); };
                         smtp.SendAsync(msg, null);
                     }
                 }
@@ -234,6 +235,15 @@ namespace Garvevio.Utility
 
                 smtp.Port = Convert.ToInt32(defaultPort);
                 smtp.EnableSsl = true;
+                smtp.SendCompleted += (s, e) =>
+                {
+                    if (attachedFile != null)
+                    {
+                        msg.Attachments.Remove(attachedFile);
+                    }
+                    msg.Dispose();
+                    smtp.Dispose();
+                };
                 smtp.SendAsync(msg, null);
 
                 return result;
