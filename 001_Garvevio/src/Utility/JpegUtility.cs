@@ -150,22 +150,22 @@ namespace Garvevio.Utility
         /// </summary>
         public static void SaveJpeg(string path, string sourceFile, int quality)
         {
-            Bitmap b = new Bitmap(sourceFile);
-
-
-            // Encoder parameter for image quality
-            if (quality < 0 || quality > 100)
+            using (Bitmap b = new Bitmap(sourceFile))
             {
-                quality = JPEG_IMAGE_QUALITY;
+                // Encoder parameter for image quality
+                if (quality < 0 || quality > 100)
+                {
+                    quality = JPEG_IMAGE_QUALITY;
+                }
+
+                EncoderParameter qualityParam = new EncoderParameter(System.Drawing.Imaging.Encoder.Quality, (long)quality);
+                ImageCodecInfo jpegCodec = getEncoderInfo("image/jpeg");
+                EncoderParameters encoderParams = new EncoderParameters(1);
+                encoderParams.Param[0] = qualityParam;
+
+                // Save first image, jpeg format
+                b.Save(path, jpegCodec, encoderParams);
             }
-
-            EncoderParameter qualityParam = new EncoderParameter(System.Drawing.Imaging.Encoder.Quality, (long)quality);
-            ImageCodecInfo jpegCodec = getEncoderInfo("image/jpeg");
-            EncoderParameters encoderParams = new EncoderParameters(1);
-            encoderParams.Param[0] = qualityParam;
-
-            // Save first image, jpeg format
-            b.Save(path, jpegCodec, encoderParams);
         }
 
         public static Byte[] GetJpegData(Image image, int quality)
