@@ -36,6 +36,12 @@ namespace Garvevio.Utility
                 throw new Exception("Template file does not exist! i.e. sample3template.xlsx");
             }
 
+            if (newFile.Exists)
+            {
+                newFile.Delete();
+                newFile.Refresh();
+            }
+
             using (ExcelPackage package = new ExcelPackage(newFile, template))
             {
                 ExcelWorksheet templateSheet = package.Workbook.Worksheets["TemplateSheet"];
@@ -94,7 +100,7 @@ namespace Garvevio.Utility
             foreach (PropertyInfo property in o.GetType().GetProperties())
             {
                 DataColumn column = new DataColumn(property.Name);
-                column.DataType = property.PropertyType;
+                column.DataType = Nullable.GetUnderlyingType(property.PropertyType) ?? property.PropertyType;
                 dataTable.Columns.Add(column);
             }
             return dataTable;
@@ -108,7 +114,7 @@ namespace Garvevio.Utility
                 foreach (PropertyInfo property in item.GetType().GetProperties())
                 {
                     // Throws if an item has a property missing from the first item's schema.
-                    row[property.Name] = property.GetValue(item, null);
+                    row[property.Name] = property.GetValue(item, null) ?? DBNull.Value;
                 }
                 dt.Rows.Add(row);
             }
