@@ -80,15 +80,17 @@ namespace Garvevio.Utility
 
         public void Update(Torrents torrent)
         {
-            // Entries are matched by torrent file name only, case-sensitive, so the same file name
-            // in two folders shares one entry.
-            tx t = Torrents.Find(mt => mt.tfn == Path.GetFileName(torrent.TorrentFileName));
+            // Entries are matched by torrent file name, case-sensitive, and by its folder, so the
+            // same file name in two folders keeps separate entries.
+            tx t = Torrents.Find(mt => mt.tfn == Path.GetFileName(torrent.TorrentFileName) && Paths.Exists(tp => tp.td == mt.tfd && string.Compare(tp.tds, Path.GetDirectoryName(torrent.TorrentFileName), true) == 0));
             if (t == null)
             {
                 Add(torrent);
                 return;
             }
 
+            t.ofn = Path.GetFileName(torrent.OriginalSavePath);
+            t.ffn = Path.GetFileName(torrent.FinalSavePath);
             t.ta = torrent.TorrentAction;
             string tfd = Path.GetDirectoryName(torrent.TorrentFileName);
             string ofd = Path.GetDirectoryName(torrent.OriginalSavePath);
@@ -240,6 +242,7 @@ namespace Garvevio.Utility
 
         public static void SaveTorrentList()
         {
+            if (TorrentList == null) return;
             // A count mismatch means the two views diverged; the compact form is rebuilt from the
             // flat list.
             if (_torrentInXmlClass.Torrents.Count != _torrentList.Count) // something wrong
@@ -264,7 +267,8 @@ namespace Garvevio.Utility
         public static void UpdateTorrentXMLList(string torrentfile, string archivePath, bool savealso)
         {
             // Lookup is case-insensitive by full path, while the compact form matches by file name
-            // only.
+            // and folder.
+            if (TorrentList == null) return;
             Torrents tb = FindTorrent(torrentfile);
             if (tb == null)
             {
