@@ -83,7 +83,7 @@ namespace Garvevio.Utility
             UploadMediaFile item = obj as UploadMediaFile;
             if (!String.IsNullOrEmpty(item.LocalFilePath) || !String.IsNullOrEmpty(LocalFilePath))
             {
-                if (LocalFilePath.ToLower() == item.LocalFilePath.ToLower())
+                if ((LocalFilePath ?? "").ToLower() == (item.LocalFilePath ?? "").ToLower())
                 {
                     // Same local path with both HTTP or both FTP is a match. When the transports
                     // differ the local path gives no answer and the original path decides.
@@ -99,11 +99,11 @@ namespace Garvevio.Utility
             }
             if (!String.IsNullOrEmpty(item.OriginalFilePath) || !String.IsNullOrEmpty(OriginalFilePath))
             {
-                return OriginalFilePath.ToLower() == item.OriginalFilePath.ToLower();
+                return (OriginalFilePath ?? "").ToLower() == (item.OriginalFilePath ?? "").ToLower();
             }
             if (!String.IsNullOrEmpty(item.FileHash) || !String.IsNullOrEmpty(FileHash))
             {
-                return FileHash.ToLower() == item.FileHash.ToLower();
+                return (FileHash ?? "").ToLower() == (item.FileHash ?? "").ToLower();
             }
             // Zero or negative ids count as unassigned and never match each other.
             if (item.MediaId > 0 && MediaId > 0)
