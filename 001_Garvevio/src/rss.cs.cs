@@ -31,6 +31,7 @@ namespace Garvevio
         /// <summary>
         /// Each item element under channel is collected into this list, keeping document order.
         /// </summary>
+        [XmlElement("item")]
         public List<item> item { get; set; }
     }
 
