@@ -14,6 +14,7 @@ namespace Garvevio.Data.DataTransferObjects
     public class ChannelDetailsDTO
     {
         private string _description;
+        [DataMember]
         public string Description
         {
             get { return _description; }
@@ -22,6 +23,7 @@ namespace Garvevio.Data.DataTransferObjects
 
 
         private int _channelId;
+        [DataMember]
         public int ChannelId
         {
             get { return _channelId; }
@@ -30,6 +32,7 @@ namespace Garvevio.Data.DataTransferObjects
 
 
         private string _channelName;
+        [DataMember]
         public string ChannelName
         {
             get { return _channelName; }
@@ -38,6 +41,7 @@ namespace Garvevio.Data.DataTransferObjects
 
 
         private int _typeId;
+        [DataMember]
         public int TypeId
         {
             get { return _typeId; }
@@ -45,6 +49,7 @@ namespace Garvevio.Data.DataTransferObjects
         }
 
         private string _channelType;
+        [DataMember]
         public string ChannelType
         {
             get { return _channelType; }
@@ -53,6 +58,7 @@ namespace Garvevio.Data.DataTransferObjects
 
 
         private int _languageId;
+        [DataMember]
         public int LanguageId
         {
             get { return _languageId; }
@@ -61,6 +67,7 @@ namespace Garvevio.Data.DataTransferObjects
 
 
         private string _language;
+        [DataMember]
         public string Language
         {
             get { return _language; }
@@ -72,6 +79,7 @@ namespace Garvevio.Data.DataTransferObjects
         /// Not read from the row. The caller sets it, and it starts at the first DataMode value.
         /// </summary>
         private GeneralDTO.DataMode _mode;
+        [DataMember]
         public GeneralDTO.DataMode Mode
         {
             get { return _mode; }
@@ -80,6 +88,7 @@ namespace Garvevio.Data.DataTransferObjects
 
 
         private int _customerProfileID;
+        [DataMember]
         public int CustomerProfileID
         {
             get { return _customerProfileID; }
@@ -88,6 +97,7 @@ namespace Garvevio.Data.DataTransferObjects
 
 
         private int _customerID;
+        [DataMember]
         public int CustomerID
         {
             get { return _customerID; }
