@@ -21,12 +21,14 @@ namespace Garvevio.Data.DataTransferObjects
         public ComboList(int id, string name)
         { _id = id; _name = name; }
 
+        [DataMember]
         public int ID
         {
             get { return _id; }
             set { _id = value; }
         }
 
+        [DataMember]
         public string Name
         {
             get { return _name; }
