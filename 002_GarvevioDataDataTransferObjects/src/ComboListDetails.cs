@@ -37,36 +37,42 @@ namespace Garvevio.Data.DataTransferObjects
             _oldRecordCompany = oldRecordCompany;
         }
 
+        [DataMember]
         public string RecordCompany
         {
             get { return _recordCompany; }
             set { _recordCompany = value; }
         }
 
+        [DataMember]
         public string OLDRecordCompany
         {
             get { return _oldRecordCompany; }
             set { _oldRecordCompany = value; }
         }
 
+        [DataMember]
         public int ID
         {
             get { return _id; }
             set { _id = value; }
         }
 
+        [DataMember]
         public string Name
         {
             get { return _name; }
             set { _name = value; }
         }
 
+        [DataMember]
         public GeneralDTO.CDExtractorType Type
         {
             get { return _type; }
             set { _type = value; }
         }
 
+        [DataMember]
         public GeneralDTO.DataMode Mode
         {
             get { return _mode; }
