@@ -43,18 +43,21 @@ namespace Garvevio.Data.DataTransferObjects
             }
         }
 
+        [DataMember]
         public int ID
         {
             get { return _iD; }
             set { _iD = value; }
         }
 
+        [DataMember]
         public string TEXT
         {
             get { return _tEXT; }
             set { _tEXT = value; }
         }
 
+        [DataMember]
         public string RecordCompany
         {
             get { return _recordCompany; }
