@@ -12,11 +12,17 @@ namespace Garvevio.Data.DataTransferObjects
     [DataContract(Name = "DBQuattroPlayItemDTO", Namespace = "http://www.Garvevio.net/GarvevioWCF/2008/09/29")]
     public class DBQuattroPlayItemDTO
     {
+        [DataMember]
         public int ChannelID;
+        [DataMember]
         public string ChannelName;
+        [DataMember]
         public int MediaID;
+        [DataMember]
         public string MediaBarCode;
+        [DataMember]
         public string FileName;
+        [DataMember]
         public decimal Duration;
 
         public DBQuattroPlayItemDTO()
