@@ -62,23 +62,27 @@ namespace Garvevio.Data.DataTransferObjects
         /// </summary>
         private bool _dbServer;
         #endregion
+        [DataMember]
         public int ProfileAuthId
         {
             get { return _profileAuthId; }
             set { _profileAuthId = value; }
         }
+        [DataMember]
         public int DynamicChannelId
         {
             get { return _dynamicChannelId; }
             set { _dynamicChannelId = value; }
         }
 
+        [DataMember]
         public string ChannelName
         {
             get { return _channelName; }
             set { _channelName = value; }
         }
 
+        [DataMember]
         public string ChannelDescription
         {
             get { return _channelDescription; }
@@ -86,36 +90,42 @@ namespace Garvevio.Data.DataTransferObjects
         }
 
 
+        [DataMember]
         public string ArtistBadLanguage
         {
             get { return _artistBadLanguage; }
             set { _artistBadLanguage = value; }
         }
 
+        [DataMember]
         public string PeriodStartYear
         {
             get { return _periodStartYear; }
             set { _periodStartYear = value; }
         }
 
+        [DataMember]
         public string PeriodEndyear
         {
             get { return _periodEndYear; }
             set { _periodEndYear = value; }
         }
 
+        [DataMember]
         public string TrackRating
         {
             get { return _trackRating; }
             set { _trackRating = value; }
         }
 
+        [DataMember]
         public string DanceRating
         {
             get { return _danceRating; }
             set { _danceRating = value; }
         }
 
+        [DataMember]
         public string BMPFrom
         {
             get { return _bmpFrom; }
@@ -123,12 +133,14 @@ namespace Garvevio.Data.DataTransferObjects
         }
 
 
+        [DataMember]
         public string BMPTo
         {
             get { return _bmpTo; }
             set { _bmpTo = value; }
         }
 
+        [DataMember]
         public string Style_n_SubStyle
         {
             get { return _style_n_SubStyle; }
@@ -136,6 +148,7 @@ namespace Garvevio.Data.DataTransferObjects
         }
 
 
+        [DataMember]
         public string RecordingType
         {
             get { return _recordingType; }
@@ -143,42 +156,49 @@ namespace Garvevio.Data.DataTransferObjects
         }
 
 
+        [DataMember]
         public string AlbumType
         {
             get { return _albumType; }
             set { _albumType = value; }
         }
 
+        [DataMember]
         public string Country
         {
             get { return _country; }
             set { _country = value; }
         }
 
+        [DataMember]
         public string Language
         {
             get { return _language; }
             set { _language = value; }
         }
 
+        [DataMember]
         public string Label
         {
             get { return _label; }
             set { _label = value; }
         }
 
+        [DataMember]
         public string Season
         {
             get { return _season; }
             set { _season = value; }
         }
 
+        [DataMember]
         public string Category
         {
             get { return _category; }
             set { _category = value; }
         }
 
+        [DataMember]
         public string RecordCompany
         {
             get { return _recordCompany; }
@@ -186,18 +206,21 @@ namespace Garvevio.Data.DataTransferObjects
         }
 
 
+        [DataMember]
         public string SourceUrl
         {
             get { return _sourceUrl; }
             set { _sourceUrl = value; }
         }
 
+        [DataMember]
         public string Ext_source
         {
             get { return _extSource; }
             set { _extSource = value; }
         }
 
+        [DataMember]
         public DateTime EncodeDate
         {
             get { return _encodeDate; }
@@ -205,23 +228,27 @@ namespace Garvevio.Data.DataTransferObjects
         }
 
 
+        [DataMember]
         public string Filename
         {
             get { return _fileName; }
             set { _fileName = value; }
         }
 
+        [DataMember]
         public int LimitTo
         {
             get { return _limitTo; }
             set { _limitTo = value; }
         }
+        [DataMember]
         public int? MachineId
         {
             get { return _machineId; }
             set { _machineId = value; }
         }
 
+        [DataMember]
         public string Library
         {
             get { return _library; }
@@ -229,6 +256,7 @@ namespace Garvevio.Data.DataTransferObjects
         }
 
 
+        [DataMember]
         public bool DbServer
         {
             get { return _dbServer; }
