@@ -28,12 +28,14 @@ namespace Garvevio.Data.DataTransferObjects
         private int _gTotal;
         #endregion
 
+        [DataMember]
         public int Id
         {
             get { return _id; }
             set { _id = value; }
         }
 
+        [DataMember]
         public string Name
         {
             get { return _name; }
@@ -43,6 +45,7 @@ namespace Garvevio.Data.DataTransferObjects
         /// <summary>
         /// Filled from the Count column.
         /// </summary>
+        [DataMember]
         public int filterCount
         {
             get { return _filterCount; }
@@ -53,30 +56,35 @@ namespace Garvevio.Data.DataTransferObjects
         /// Filled from the Total column, except for library "2", where it takes DBServerCount
         /// instead.
         /// </summary>
+        [DataMember]
         public int total
         {
             get { return _total; }
             set { _total = value; }
         }
 
+        [DataMember]
         public int LimitTo
         {
             get { return _limitTo; }
             set { _limitTo = value; }
         }
 
+        [DataMember]
         public string PCName
         {
             get { return _pcName; }
             set { _pcName = value; }
         }
 
+        [DataMember]
         public DateTime UpdateTime
         {
             get { return _updateTime; }
             set { _updateTime = value; }
         }
 
+        [DataMember]
         public int? MachineId
         {
             get { return _machineId; }
@@ -86,12 +94,14 @@ namespace Garvevio.Data.DataTransferObjects
         /// <summary>
         /// Must be read before Total, because the Total branch for library "2" copies this value.
         /// </summary>
+        [DataMember]
         public int DBServerCount
         {
             get { return _dbServerCount; }
             set { _dbServerCount = value; }
         }
 
+        [DataMember]
         public int GTotal
         {
             get { return _gTotal; }
