@@ -44,6 +44,7 @@ namespace Garvevio.Data.DataTransferObjects
         #endregion
 
 
+        [DataMember]
         public string Artist
         {
             get
@@ -56,6 +57,7 @@ namespace Garvevio.Data.DataTransferObjects
             }
 
         }
+        [DataMember]
         public string Name
         {
             get
@@ -67,6 +69,7 @@ namespace Garvevio.Data.DataTransferObjects
                 _name = value;
             }
         }
+        [DataMember]
         public int Rating
         {
             get
@@ -79,6 +82,7 @@ namespace Garvevio.Data.DataTransferObjects
             }
 
         }
+        [DataMember]
         public int Bpm
         {
             get
@@ -91,6 +95,7 @@ namespace Garvevio.Data.DataTransferObjects
             }
 
         }
+        [DataMember]
         public int Dance
         {
             get
@@ -103,6 +108,7 @@ namespace Garvevio.Data.DataTransferObjects
             }
 
         }
+        [DataMember]
         public int Year
         {
             get
@@ -115,6 +121,7 @@ namespace Garvevio.Data.DataTransferObjects
             }
 
         }
+        [DataMember]
         public string Style
         {
             get
@@ -127,6 +134,7 @@ namespace Garvevio.Data.DataTransferObjects
             }
 
         }
+        [DataMember]
         public string SubStyle
         {
             get
@@ -139,6 +147,7 @@ namespace Garvevio.Data.DataTransferObjects
             }
 
         }
+        [DataMember]
         public string Category
         {
             get
@@ -151,6 +160,7 @@ namespace Garvevio.Data.DataTransferObjects
             }
 
         }
+        [DataMember]
         public string Label
         {
             get
@@ -163,6 +173,7 @@ namespace Garvevio.Data.DataTransferObjects
             }
 
         }
+        [DataMember]
         public string RecordCompany
         {
             get
@@ -175,6 +186,7 @@ namespace Garvevio.Data.DataTransferObjects
             }
 
         }
+        [DataMember]
         public string Country
         {
             get
@@ -187,6 +199,7 @@ namespace Garvevio.Data.DataTransferObjects
             }
 
         }
+        [DataMember]
         public string Language
         {
             get
@@ -199,6 +212,7 @@ namespace Garvevio.Data.DataTransferObjects
             }
 
         }
+        [DataMember]
         public string Bad
         {
             get
@@ -212,6 +226,7 @@ namespace Garvevio.Data.DataTransferObjects
 
         }
 
+        [DataMember]
         public string Reference
         {
             get
@@ -224,6 +239,7 @@ namespace Garvevio.Data.DataTransferObjects
             }
 
         }
+        [DataMember]
         public string Albumref
         {
             get
@@ -237,6 +253,7 @@ namespace Garvevio.Data.DataTransferObjects
 
         }
 
+        [DataMember]
         public string Barcode
         {
             get
@@ -249,6 +266,7 @@ namespace Garvevio.Data.DataTransferObjects
             }
 
         }
+        [DataMember]
         public string Picture
         {
             get
@@ -261,6 +279,7 @@ namespace Garvevio.Data.DataTransferObjects
             }
 
         }
+        [DataMember]
         public string PictureB
         {
             get
@@ -273,6 +292,7 @@ namespace Garvevio.Data.DataTransferObjects
             }
 
         }
+        [DataMember]
         public string Filename
         {
             get
@@ -284,6 +304,7 @@ namespace Garvevio.Data.DataTransferObjects
                 _fileName = value;
             }
         }
+        [DataMember]
         public string SongComment
         {
             get
@@ -295,6 +316,7 @@ namespace Garvevio.Data.DataTransferObjects
                 _songComments = value;
             }
         }
+        [DataMember]
         public int ID
         {
             get
