@@ -103,6 +103,15 @@ namespace Garvevio.Data.DataTransferObjects
                 OpenedDate = Convert.ToDateTime(dr["OpenedDate"]);
             }
 
+            if (dr.Table.Columns.Contains("IncidentTypeName") && !dr.IsNull("IncidentTypeName"))
+            {
+                IncidentType = dr["IncidentTypeName"].ToString();
+            }
+            else if (dr.Table.Columns.Contains("IncidentType") && !dr.IsNull("IncidentType"))
+            {
+                IncidentType = dr["IncidentType"].ToString();
+            }
+
             if (dr.Table.Columns.Contains("SourceName") && !dr.IsNull("SourceName"))
             {
                 // SourceName fills IncidentSource, and MachineName below fills Player.
