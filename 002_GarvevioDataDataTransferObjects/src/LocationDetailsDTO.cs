@@ -225,9 +225,9 @@ namespace Garvevio.Data.DataTransferObjects
             if ( dr["LastHeartbeat"] != DBNull.Value )
                 _lastHeartbeat = Convert.ToDateTime(dr["LastHeartbeat"]);
 
-            // If dtLT has no rows, the method returns here. Both LocationTypes and LocationPlayers
-            // then stay null, even when dtLP has rows.
-            if ( dtLT.Rows.Count < 1 )
+            // If neither dtLT nor dtLP has rows, the method returns here. Both LocationTypes and
+            // LocationPlayers then stay null.
+            if ( dtLT.Rows.Count < 1 && dtLP.Rows.Count < 1 )
                 return;
             // Each array has one slot per row, filled in row order. The shared counter i is reset
             // before the second loop so it starts at slot 0.
@@ -236,8 +236,8 @@ namespace Garvevio.Data.DataTransferObjects
             foreach ( DataRow item in dtLT.Rows )
                 _locationTypes[i++] = new LocationTypesDTO(item);
 
-            // Players are only read once at least one location type exists. An empty dtLP gives an
-            // empty array, not null.
+            // Players are only read once at least one location type or player row exists. An empty
+            // dtLP gives an empty array, not null.
             _locationPlayers = new LocationPlayersDTO[dtLP.Rows.Count];
             i = 0;
             foreach ( DataRow item in dtLP.Rows )
