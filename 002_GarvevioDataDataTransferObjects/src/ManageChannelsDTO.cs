@@ -23,18 +23,21 @@ namespace Garvevio.Data.DataTransferObjects
 
         public ManageChannelsDTO() { }
 
+        [DataMember]
         public List<ChannelDetailsDTO> ChannelDetails
         {
             get { return _chDetail; }
             set { _chDetail = value; }
         }
 
+        [DataMember]
         public List<ComboList> Language
         {
             get { return _language; }
             set { _language = value; }
         }
 
+        [DataMember]
         public List<ComboList> ChannelType
         {
             get { return _channelType; }
