@@ -9,14 +9,20 @@ namespace Garvevio.Data.DataTransferObjects
         Namespace = "http://www.Garvevio.net/GarvevioWCF/2008/09/29")]
     public class MultipickChannels
     {
+        [DataMember]
         public int _channelId;
         /// <summary>
         /// The name starts as the empty string, not null, so both constructors leave it non-null.
         /// </summary>
+        [DataMember]
         public string _channelName= string.Empty;
+        [DataMember]
         public int _customerId;
+        [DataMember]
         public int _playBlockId;
+        [DataMember]
         public int _fileCount;
+        [DataMember]
         public int _storageId;
 
         /// <summary>
