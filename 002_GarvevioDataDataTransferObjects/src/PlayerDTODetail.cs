@@ -157,9 +157,9 @@ namespace Garvevio.Data.DataTransferObjects
                     // exactly ElapsedTime minutes; for example 135 gives 2 hours 15 minutes.
                     diff = lastheartbeat.Subtract(lastheartbeat.AddMinutes(ElapsedTime * -1));
 
-                    // Only Hours and Minutes are used, so whole days are dropped: 1500 minutes (25
-                    // hours) shows as 01:00. Negative spans give text such as 0-5.
-                    this.Time = padZero(diff.Hours.ToString()) + ":" + padZero(diff.Minutes.ToString());
+                    // Whole hours include whole days: 1500 minutes (25 hours) shows as 25:00.
+                    // Negative spans give text such as 0-5.
+                    this.Time = padZero(((int)diff.TotalHours).ToString()) + ":" + padZero(diff.Minutes.ToString());
                     // Ranges are checked in order: 0 to 10 minutes gives 1, 11 to 20 gives 2,
                     // above 20 gives 3; a negative value leaves Status at 0.
                     if (ElapsedTime > -1 && ElapsedTime <= 10)
