@@ -8,11 +8,11 @@ namespace Garvevio.Data.DataTransferObjects
     [DataContract]
     public enum TagRefType
     {
-        Channel = 1,
-        Location,
-        User,
-        PlayBlock,
-        MediaFile,
-        Player
+        [EnumMember] Channel = 1,
+        [EnumMember] Location,
+        [EnumMember] User,
+        [EnumMember] PlayBlock,
+        [EnumMember] MediaFile,
+        [EnumMember] Player
     }
 }
