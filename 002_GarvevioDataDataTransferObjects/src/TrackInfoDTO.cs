@@ -202,137 +202,160 @@ namespace Garvevio.Data.DataTransferObjects
 
         #region Public Property
 
+        [DataMember]
         public string Name
         {
             get { return _name; }
             set { _name = value; }
         }
 
+        [DataMember]
         public string Artist
         {
             get { return _artist; }
             set { _artist = value; }
         }
 
+        [DataMember]
         public int Year
         {
             get { return _year; }
             set { _year = value; }
         }
 
+        [DataMember]
         public string Label
         {
             get { return _label; }
             set { _label = value; }
         }
 
+        [DataMember]
         public string RecordCompany
         {
             get { return _recordCompany; }
             set { _recordCompany = value; }
         }
 
+        [DataMember]
         public string Albumref
         {
             get { return _albumref; }
             set { _albumref = value; }
         }
 
+        [DataMember]
         public string Ext_source
         {
             get { return _extSource; }
             set { _extSource = value; }
         }
 
+        [DataMember]
         public string Reference
         {
             get { return _reference; }
             set { _reference = value; }
         }
 
+        [DataMember]
         public DateTime EncodeDate
         {
             get { return _encodeDate; }
             set { _encodeDate = value; }
         }
 
+        [DataMember]
         public string Barcode
         {
             get { return _barCode; }
             set { _barCode = value; }
         }
 
+        [DataMember]
         public string Trk
         {
             get { return _trk; }
             set { _trk = value; }
         }
 
+        [DataMember]
         public int Rating
         {
             get { return _rating; }
             set { _rating = value; }
         }
 
+        [DataMember]
         public int Dance
         {
             get { return _dance; }
             set { _dance = value; }
         }
 
+        [DataMember]
         public string Picture
         {
             get { return _picture; }
             set { _picture = value; }
         }
 
+        [DataMember]
         public string PictureB
         {
             get { return _pictureB; }
             set { _pictureB = value; }
         }
 
+        [DataMember]
         public string Category
         {
             get { return _category; }
             set { _category = value; }
         }
 
+        [DataMember]
         public int BPM
         {
             get { return _bpm; }
             set { _bpm = value; }
         }
 
+        [DataMember]
         public string Style
         {
             get { return _style; }
             set { _style = value; }
         }
 
+        [DataMember]
         public string AlbumType
         {
             get { return _albumType; }
             set { _albumType = value; }
         }
 
+        [DataMember]
         public string RecordingType
         {
             get { return _recordingType; }
             set { _recordingType = value; }
         }
 
+        [DataMember]
         public string CDCollection
         {
             get { return _cdCollection; }
             set { _cdCollection = value; }
         }
 
+        [DataMember]
         public string SubStyle
         {
             get { return _subStyle; }
             set { _subStyle = value; }
         }
+        [DataMember]
         public string SongComments
         {
             get { return _songComments; }
