@@ -57,9 +57,10 @@ namespace Garvevio.Data.DataTransferObjects
         public AccessBasedApplications AccessedApplications { get; set; }
 
         /// <summary>
-        /// Unlike the other contracts, this field has no NonSerialized mark, so binary
-        /// serialization tries to include it too.
+        /// Like the other contracts, this field has a NonSerialized mark, so binary
+        /// serialization leaves it out.
         /// </summary>
+        [NonSerialized]
         private ExtensionDataObject _extensionData;
         public ExtensionDataObject ExtensionData
         {
