@@ -58,6 +58,7 @@ namespace Garvevio.Data.DataTransferObjects
         [DataMember]
         public ForecastDTO Forecast { get; set; }
 
+        [XmlIgnore]
         public ExtensionDataObject ExtensionData
         {
             get
