@@ -43,31 +43,38 @@ namespace Garvevio.UI.WPF.PowerPointPublisher
 
 #if FOREIGN_API // calls another product's API (see README); nothing calls it
         /// <summary>
-        /// Async void, so exceptions from any step are not observed by a caller. The order matters:
+        /// Async void, so exceptions from any step are caught and reported here. The order matters:
         /// the playblock must exist before its ids can be used for the video and thumbnail uploads.
         /// </summary>
         private async void CreateUploadPlayblockFilesAsync()
         {
-            NewPlayblockRequest obj = new NewPlayblockRequest();
-            obj.name = GetVideoFileName();
-            obj.projectId = (int)Session.Instance.NodeId;
-            PlayblockResponse res = await Connection.NewPlayblockFileAsync(obj);
-            await CreateAndSaveVideoAsync(res.playblockId, res.storageId);
-            await Connection.UploadImageMediafileAsync(res.playblockId, webpThumbnail, "image", "image1");
-            PlayblockRenderResponse playblockRenderResponse = (await Connection.RenderPlayblockAsync(res.playblockId)).data;
-            // Render is requested again for as long as the response carries an error message, with
-            // no delay and no retry limit.
-            while(playblockRenderResponse.errorMessage != null)
+            try
             {
-                playblockRenderResponse = (await Connection.RenderPlayblockAsync(res.playblockId)).data;
+                NewPlayblockRequest obj = new NewPlayblockRequest();
+                obj.name = GetVideoFileName();
+                obj.projectId = (int)Session.Instance.NodeId;
+                PlayblockResponse res = await Connection.NewPlayblockFileAsync(obj);
+                await CreateAndSaveVideoAsync(res.playblockId, res.storageId);
+                await Connection.UploadImageMediafileAsync(res.playblockId, webpThumbnail, "image", "image1");
+                PlayblockRenderResponse playblockRenderResponse = (await Connection.RenderPlayblockAsync(res.playblockId)).data;
+                // Render is requested again for as long as the response carries an error message, with
+                // no delay and no retry limit.
+                while(playblockRenderResponse.errorMessage != null)
+                {
+                    playblockRenderResponse = (await Connection.RenderPlayblockAsync(res.playblockId)).data;
+                }
+                if (playblockRenderResponse.status == "failed")
+                {
+                    WindowUtils.Alert("Error on upload to OSLP, but file exported to local disk.", MessageBoxIcon.Exclamation);
+                }
+                else
+                {
+                    WindowUtils.Alert("Uploaded to Garvevio successfully and saved file to local disk.");
+                }
             }
-            if (playblockRenderResponse.status == "failed")
+            catch (Exception ex)
             {
-                WindowUtils.Alert("Error on upload to OSLP, but file exported to local disk.", MessageBoxIcon.Exclamation);
-            }
-            else
-            {
-                WindowUtils.Alert("Uploaded to Garvevio successfully and saved file to local disk.");
+                WindowUtils.Alert(ex.Message, MessageBoxIcon.Error);
             }
         }
 #endif
