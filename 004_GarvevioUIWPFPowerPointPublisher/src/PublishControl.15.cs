@@ -36,6 +36,7 @@ namespace Garvevio.UI.WPF.PowerPointPublisher
                         item.ErrorMessage = "";
 
                         SHA1Running sha1 = new SHA1Running();
+                        bool uploaded = false;
                         int bufferSize = 1048576;
                         using (var fileStream = new BufferedStream(File.OpenRead(item.FilePath), 4 * 1024 * 1024))
                         {
@@ -71,7 +72,22 @@ namespace Garvevio.UI.WPF.PowerPointPublisher
                                     // encoding.
                                     string blockId = Convert.ToBase64String(Encoding.ASCII.GetBytes(item.Offset.ToString().PadLeft(16, '0')));
 
-                                    await WcfClient.SaveUploadChunkBlob(item.SasUri.ToString(), blockId, buffer, 0, bytesRead);
+                                    try
+                                    {
+                                        await WcfClient.SaveUploadChunkBlob(item.SasUri.ToString(), blockId, buffer, 0, bytesRead);
+                                    }
+                                    catch (Exception ex)
+                                    {
+                                        _pendingUploads.Add(item);
+
+                                        Invoke(new Action(() =>
+                                        {
+                                            lblStatus.Text = ex.Message;
+                                        }));
+
+                                        await Task.Delay(5000);
+                                        break;
+                                    }
 
                                     // ErrorMessage collects the block ids in upload order, each
                                     // one prefixed with "|".
@@ -128,6 +144,7 @@ namespace Garvevio.UI.WPF.PowerPointPublisher
                                             break;
                                         }
 
+                                        uploaded = true;
                                         Invoke(new Action(() =>
                                         {
                                             Swf_UploadFilesAsync();
@@ -170,7 +187,7 @@ namespace Garvevio.UI.WPF.PowerPointPublisher
 
                         // A failed delete is ignored, so removing the item from the queue still
                         // happens.
-                        if (item.DeleteWhenDone)
+                        if (uploaded && item.DeleteWhenDone)
                         {
                             try
                             {
