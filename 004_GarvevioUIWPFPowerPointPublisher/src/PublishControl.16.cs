@@ -82,6 +82,8 @@ namespace Garvevio.UI.WPF.PowerPointPublisher
             }
             catch (Exception ex2)
             {
+                this.btnPublish.Enabled = true;
+                this.btnUpdatePlayblock.Enabled = true;
                 MessageBox.Show(ex2.Message, "GarvevioOMNI", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;
             }
