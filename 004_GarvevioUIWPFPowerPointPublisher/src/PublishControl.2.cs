@@ -137,8 +137,8 @@ namespace Garvevio.UI.WPF.PowerPointPublisher
                 }
                 else
                 {
-                    Globals.ThisAddIn.ThisOptions.SlideWidth = Globals.ThisAddIn.Application.ActivePresentation.PageSetup.SlideWidth;
-                    Globals.ThisAddIn.ThisOptions.SlideHeight = Globals.ThisAddIn.Application.ActivePresentation.PageSetup.SlideHeight;
+                    Globals.ThisAddIn.ThisOptions.SlideWidth = Globals.ThisAddIn.Application.ActivePresentation.PageSetup.SlideHeight;
+                    Globals.ThisAddIn.ThisOptions.SlideHeight = Globals.ThisAddIn.Application.ActivePresentation.PageSetup.SlideWidth;
                     Globals.ThisAddIn.ThisOptions.Orientation = DBPPTOrientation.Potrait;
                 }
             }
