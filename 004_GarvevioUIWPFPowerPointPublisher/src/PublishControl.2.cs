@@ -201,7 +201,7 @@ namespace Garvevio.UI.WPF.PowerPointPublisher
                     break;
                 case DBPPTLayouts.Standard:
                     Globals.ThisAddIn.ThisOptions.SlideWidth = 1280;
-                    Globals.ThisAddIn.ThisOptions.SlideHeight = 1024;
+                    Globals.ThisAddIn.ThisOptions.SlideHeight = 960;
                     break;
                 case DBPPTLayouts.Custom:
                     break;

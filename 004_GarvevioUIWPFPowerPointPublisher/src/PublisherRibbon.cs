@@ -98,7 +98,7 @@ namespace Garvevio.UI.WPF.PowerPointPublisher
                     ThisAddIn.ThisOptions.Layout = DBPPTLayouts.Standard;
                     ThisAddIn.ThisOptions.Orientation = DBPPTOrientation.Landscape;
                     ThisAddIn.Application.ActivePresentation.PageSetup.SlideWidth = 1280;
-                    ThisAddIn.Application.ActivePresentation.PageSetup.SlideHeight = 1024;
+                    ThisAddIn.Application.ActivePresentation.PageSetup.SlideHeight = 960;
                     break;
                 case "Widescreen (9:16)":
                     ThisAddIn.ThisOptions.Layout = DBPPTLayouts.HD_Widescreen_1080p;
@@ -110,7 +110,7 @@ namespace Garvevio.UI.WPF.PowerPointPublisher
                 case "Standard Screen (3:4)":
                     ThisAddIn.ThisOptions.Layout = DBPPTLayouts.Standard;
                     ThisAddIn.ThisOptions.Orientation = DBPPTOrientation.Potrait;
-                    ThisAddIn.Application.ActivePresentation.PageSetup.SlideWidth = 1024;
+                    ThisAddIn.Application.ActivePresentation.PageSetup.SlideWidth = 960;
                     ThisAddIn.Application.ActivePresentation.PageSetup.SlideHeight = 1280;
                     break;
                 default:

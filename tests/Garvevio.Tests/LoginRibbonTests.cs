@@ -264,12 +264,12 @@ namespace Garvevio.Tests
             using (var session = new AddInSession())
             {
                 var user = session.Start<User>(deck);
-                Assert.Equal("1 1280x1024 Standard Landscape", user.New("Standard Screen (4:3)", DialogResult.Yes));
+                Assert.Equal("1 1280x960 Standard Landscape", user.New("Standard Screen (4:3)", DialogResult.Yes));
                 Assert.Equal("1 1080x1920 HD_Widescreen_1080p Potrait", user.New("Widescreen (9:16)", DialogResult.Yes, saveAs));
                 Assert.StartsWith("Do you want to save current presentation?", user.Messages[0]);
             }
             Assert.True(File.GetLastWriteTimeUtc(deck).Year > 2000);
-            Assert.Equal(new[] { "SlideWidth=1280", "SlideHeight=1024", "Slides=0" }, File.ReadAllLines(saveAs));
+            Assert.Equal(new[] { "SlideWidth=1280", "SlideHeight=960", "Slides=0" }, File.ReadAllLines(saveAs));
             File.Delete(deck);
             File.Delete(saveAs);
         }
@@ -282,7 +282,7 @@ namespace Garvevio.Tests
                 var user = session.Start<User>();
                 user.LogIn("anna", "secret1");
                 user.LoggedIn();
-                Assert.Equal("1024x1280 Standard Potrait Video PublishControl video=True", user.Format("Standard", "Potrait", "Video"));
+                Assert.Equal("960x1280 Standard Potrait Video PublishControl video=True", user.Format("Standard", "Potrait", "Video"));
             }
         }
     }
