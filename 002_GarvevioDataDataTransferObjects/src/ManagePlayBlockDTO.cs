@@ -29,90 +29,105 @@ namespace Garvevio.Data.DataTransferObjects
         int _customerProfileID;
         int _customerID;
 
+        [DataMember]
         public int PlayBlockId
         {
             get { return _playBlockId; }
             set { _playBlockId = value; }
         }
 
+        [DataMember]
         public string Title
         {
             get { return _title; }
             set { _title = value; }
         }
 
+        [DataMember]
         public string Description
         {
             get { return _description; }
             set { _description = value; }
         }
 
+        [DataMember]
         public string ShortName
         {
             get { return _shortName; }
             set { _shortName = value; }
         }
 
+        [DataMember]
         public string AudioSource
         {
             get { return _audioSource; }
             set { _audioSource = value; }
         }
 
+        [DataMember]
         public string TVBug
         {
             get { return _tvBug; }
             set { _tvBug = value; }
         }
 
+        [DataMember]
         public string RSS
         {
             get { return _rssSource; }
             set { _rssSource = value; }
         }
 
+        [DataMember]
         public string Overlay
         {
             get { return _overlay; }
             set { _overlay = value; }
         }
 
+        [DataMember]
         public int TvBugId
         {
             get { return _tvBugId; }
             set { _tvBugId = value; }
         }
 
+        [DataMember]
         public int RssId
         {
             get { return _rssId; }
             set { _rssId = value; }
         }
 
+        [DataMember]
         public int OverlayId
         {
             get { return _overlayId; }
             set { _overlayId = value; }
         }
 
+        [DataMember]
         public int DefaultTime
         {
             get { return _defaultTime; }
             set { _defaultTime = value; }
         }
 
+        [DataMember]
         public GeneralDTO.DataMode Mode
         {
             get { return _mode; }
             set { _mode = value; }
         }
 
+        [DataMember]
         public int CustomerProfileID
         {
             get { return _customerProfileID; }
             set { _customerProfileID = value; }
         }
 
+        [DataMember]
         public int CustomerID
         {
             get { return _customerID; }
@@ -227,24 +242,28 @@ namespace Garvevio.Data.DataTransferObjects
        {
        }
 
+        [DataMember]
         public List<PlayBlockDetails> PlayBlockDetails
         {
             get { return _pbDetail; }
             set { _pbDetail = value; }
         }
 
+        [DataMember]
         public List<ComboList> TVBug
         {
             get { return _tvbug; }
             set { _tvbug = value; }
         }
 
+        [DataMember]
         public List<ComboList> RssSource
         {
             get { return _rssSource; }
             set { _rssSource = value; }
         }
 
+        [DataMember]
         public List<ComboList> OverLay
         {
             get { return _overlay; }
