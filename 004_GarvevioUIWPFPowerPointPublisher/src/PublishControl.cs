@@ -159,7 +159,14 @@ namespace Garvevio.UI.WPF.PowerPointPublisher
             // but never creates one.
             if (Globals.ThisAddIn.ThisPublishingOption.AuthToken > 0d)
             {
-                Globals.ThisAddIn.ThisPublishingOption.AuthToken = await WcfClient.AuthenticateCustomer((int)ConfigManager.dppConfig.SelectedCustomer.CustomerID);
+                try
+                {
+                    Globals.ThisAddIn.ThisPublishingOption.AuthToken = await WcfClient.AuthenticateCustomer((int)ConfigManager.dppConfig.SelectedCustomer.CustomerID);
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(ex.Message, "GarvevioOMNI", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                }
             }
         }
 
