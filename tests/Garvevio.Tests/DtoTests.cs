@@ -1,5 +1,8 @@
 using System;
 using System.Data;
+using System.IO;
+using System.Linq;
+using System.Runtime.Serialization;
 using Garvevio.Data.DataTransferObjects;
 using Xunit;
 
@@ -47,6 +50,7 @@ namespace Garvevio.Tests
         [InlineData(5, 1, "00:05")]
         [InlineData(15, 2, "00:15")]
         [InlineData(135, 3, "02:15")]
+        [InlineData(1500, 3, "25:00")]
         public void Player_status_follows_minutes_since_heartbeat(int elapsed, int status, string time)
         {
             var columns = "MachineApplicationId MachineName Location Player Channel X-Pos Y-Pos Width Height AudioDevice AudioLevelMain AudioLevel2nd Logging LastHeartbeat ElapsedTime Release ApplicationStage IPAddress AutoDisplayOn2 ScreenControl";
@@ -74,6 +78,34 @@ namespace Garvevio.Tests
             var dto = new MachineChannelsDTO(Row("MachineID ChannelID CustomerID", 11, 22, 33));
             Assert.Equal(11, dto.MachineID);
             Assert.Equal(33, dto.CustomerID);
+        }
+
+        [Fact]
+        public void Location_keeps_its_players_when_it_has_no_location_types()
+        {
+            var location = Row("LocationID LocationDescription LocationTitle Address Contact Zip Phone Fax City Country Info Url Email Latitude Longitude CustomerProfileID LocationTypeID OpeningHourID IPAddress LastHeartbeat", 5);
+            var players = Row("MachineName ChannelName", "PLAYER-01", "Lobby").Table;
+            Assert.Equal("PLAYER-01", new LocationDetailsDTO(location, new DataTable(), players).LocationPlayers.Single().MachineName);
+        }
+
+        static T RoundTrip<T>(T value)
+        {
+            var serializer = new DataContractSerializer(typeof(T));
+            using (var stream = new MemoryStream())
+            {
+                serializer.WriteObject(stream, value);
+                stream.Position = 0;
+                return (T)serializer.ReadObject(stream);
+            }
+        }
+
+        [Fact]
+        public void Contracts_carry_their_values_through_the_data_contract_serializer()
+        {
+            Assert.Equal("Lobby", RoundTrip(new ComboList(4, "Lobby")).Name);
+            Assert.Equal(GeneralDTO.DataMode.MODIFIED, RoundTrip(new ChannelDetailsDTO { Mode = GeneralDTO.DataMode.MODIFIED }).Mode);
+            Assert.Equal("Lobby", RoundTrip(new ManagePlayBlockDTO { PlayBlockDetails = new System.Collections.Generic.List<PlayBlockDetails> { new PlayBlockDetails { Title = "Lobby" } } }).PlayBlockDetails.Single().Title);
+            Assert.Equal(TagRefType.Player, RoundTrip(TagRefType.Player));
         }
     }
 }

@@ -36,10 +36,14 @@ namespace Garvevio.Tests
             {
                 Assert.True(DBFile.IsFileLocked(path, 2));
                 DBXml.SerializeObject(new Setting { Name = "changed" }, path);
+                Assert.Null(DBXml.DeserializeObject<Setting>(path));
             }
             Assert.False(DBFile.IsFileLocked(path, 1));
             Assert.Equal("lobby", DBXml.DeserializeObject<Setting>(path).Name);
             File.Delete(path);
+
+            Assert.True(DBXml.CompareObjects(new List<string> { "" }, new List<string> { "" }));
+            Assert.False(DBXml.CompareObjects(new List<string> { "ab" }, new List<string> { "ac" }));
         }
 
         static object Prop(object o, string name)
@@ -52,6 +56,12 @@ namespace Garvevio.Tests
             var dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
             return dir;
+        }
+
+        public class Slot
+        {
+            public string Name { get; set; }
+            public int? Port { get; set; }
         }
 
         public class Wide
@@ -71,6 +81,8 @@ namespace Garvevio.Tests
             Assert.False(Global.GenericComparision(new Setting { Name = "a", Port = 1 }, new Wide { Name = "a", Port = 2 }));
             Assert.True(Global.CompareObjects(new Setting { Name = "a", Port = 1 }, new Setting { Name = "a", Port = 1 }));
             Assert.False(Global.CompareObjects(new List<Setting> { new Setting() }, new List<Setting>()));
+            Assert.True(Global.CompareObjects(new List<string> { "" }, new List<string> { "" }));
+            Assert.False(Global.CompareObjects(new List<string> { "ab" }, new List<string> { "ac" }));
 
             var table = new DataTable();
             table.Columns.Add("Name");
@@ -193,8 +205,11 @@ namespace Garvevio.Tests
             Assert.Equal(BitConverter.ToString(SHA1.Create().ComputeHash(data)).Replace("-", ""), finished);
 
             var cancelled = new ASyncFileHashAlgorithm(SHA1.Create()) { BufferSize = 1024 };
-            cancelled.FileHashingProgress += (s, e) => cancelled.Cancel();
+            bool cancel = true;
+            cancelled.FileHashingProgress += (s, e) => { if (cancel) cancelled.Cancel(); };
             Assert.Null(cancelled.ComputeHash(path));
+            cancel = false;
+            Assert.Equal(SHA1.Create().ComputeHash(data), cancelled.ComputeHash(path));
         }
 
         [Fact]
@@ -268,6 +283,13 @@ namespace Garvevio.Tests
                     Assert.Equal("hall", sheet.Cells[6, 3].Value);
                     Assert.Equal("8080", sheet.Cells[5, 4].Value);
                 }
+
+                // A second export overwrites the output, and a nullable value without a value is a blank cell.
+                using (var package = new ExcelPackage(new FileInfo(OpenXMLExport.ExcelExportFromDataTable(new ArrayList { new Slot { Name = "hall" } }))))
+                {
+                    Assert.Equal("hall", package.Workbook.Worksheets["test"].Cells[5, 3].Value);
+                    Assert.Null(package.Workbook.Worksheets["test"].Cells[5, 4].Value);
+                }
             }
             finally
             {
@@ -296,6 +318,16 @@ namespace Garvevio.Tests
             var download = TorrentXMLList.FindTorrent(Path.Combine(dir, "b.torrent"));
             Assert.Equal(TorrentAction.Download, download.TorrentAction);
             Assert.Equal(Path.Combine(dir, "tmp", "b.zip"), download.OriginalSavePath);
+
+            // The same file name in another folder keeps its own entry, and an update takes the new archive name.
+            Directory.CreateDirectory(Path.Combine(dir, "other"));
+            TorrentXMLList.UpdateTorrentXMLList(Path.Combine(dir, "other", "a.torrent"), Path.Combine(dir, "other", "old.zip"));
+            File.WriteAllText(Path.Combine(dir, "other", "new.zip"), "a");
+            TorrentXMLList.UpdateTorrentXMLList(Path.Combine(dir, "other", "a.torrent"), Path.Combine(dir, "other", "new.zip"));
+            TorrentXMLList.Clear();
+            TorrentXMLList.GetTorrentList();
+            Assert.Equal(Path.Combine(dir, "archive", "a.zip"), TorrentXMLList.FindTorrent(Path.Combine(dir, "a.torrent")).OriginalSavePath);
+            Assert.Equal(Path.Combine(dir, "other", "new.zip"), TorrentXMLList.FindTorrent(Path.Combine(dir, "other", "a.torrent")).OriginalSavePath);
         }
 
         [Fact]
@@ -311,6 +343,14 @@ namespace Garvevio.Tests
             TorrentXMLList.Initialize(xml);
             Assert.Equal(Path.Combine(dir, "tmp", "a.zip"), TorrentXMLList.TorrentList.Single().OriginalSavePath);
             Assert.Single(DBXml.DeserializeObject<TorrentsInXml>(xml).Torrents);
+        }
+
+        [Fact]
+        public void Rss_feed_reads_every_item()
+        {
+            var feed = "<rss><channel><title>News</title><item><title>One</title></item><item><title>Two</title></item></channel></rss>";
+            var read = (rss)new System.Xml.Serialization.XmlSerializer(typeof(rss)).Deserialize(new StringReader(feed));
+            Assert.Equal(new[] { "One", "Two" }, read.channel.item.Select(i => i.title));
         }
     }
 }

@@ -284,6 +284,18 @@ namespace Garvevio.Tests
                 user.LoggedIn();
                 Assert.Equal("960x1280 Standard Potrait Video PublishControl video=True", user.Format("Standard", "Potrait", "Video"));
             }
+
+            // A portrait presentation keeps its size under the Custom layout.
+            var deck = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".pptx");
+            File.WriteAllLines(deck, new[] { "SlideWidth=720", "SlideHeight=1280", "Slides=1" });
+            using (var session = new AddInSession())
+            {
+                var user = session.Start<User>(deck);
+                user.LogIn("anna", "secret1");
+                user.LoggedIn();
+                Assert.Equal("720x1280 Custom Potrait Video PublishControl video=True", user.Format("Custom", "Potrait", "Video"));
+            }
+            File.Delete(deck);
         }
     }
 }

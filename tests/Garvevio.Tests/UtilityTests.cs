@@ -109,6 +109,7 @@ namespace Garvevio.Tests
             var item = QueueItem(TempFile("clip.bin", 40000), true, false);
             UploadMediaFileWorker.AddToUploadQueue(item);
             UploadMediaFileWorker.AddToUploadQueue(QueueItem(item.OriginalFilePath, true, false));
+            UploadMediaFileWorker.AddToUploadQueue(new UploadMediaFile { OriginalFilePath = item.OriginalFilePath, ISHTTP = true });
             Assert.Equal(1, UploadMediaFileWorker.GetPendingUploadsCount());
             Assert.Equal("1 files to upload.", UploadMediaFileWorker.GetCurrentStatusString(false));
             var saved = DBXml.DeserializeObject<List<UploadMediaFile>>(Path.Combine(Global.ApplicationDataDirectory, "pendingUploads.xml"));
