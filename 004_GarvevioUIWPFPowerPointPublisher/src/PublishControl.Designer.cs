@@ -22,7 +22,7 @@ namespace Garvevio.UI.WPF.PowerPointPublisher
 
         #region Component Designer generated code
 
-#if DUPLICATE // the same member stands in PublishControl.2.Designer.cs; that copy is built
+#if DUPLICATE // the same member stands in PublishControl.BoundGrid.Designer.cs; that copy is built
         /// <summary> 
         /// Required method for Designer support - do not modify 
         /// the contents of this method with the code editor.

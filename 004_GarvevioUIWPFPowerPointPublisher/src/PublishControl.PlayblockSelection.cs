@@ -65,7 +65,7 @@ namespace Garvevio.UI.WPF.PowerPointPublisher
         }
 
 
-#if DUPLICATE // the same member stands in PublishControl.16.cs; that copy is built
+#if DUPLICATE // the same member stands in PublishControl.PublishButton.cs; that copy is built
         private async void btnPublish_Click(object sender, EventArgs e)
         {
             var playblock = cmbPlayBlock.SelectedItem as PlayBlock;

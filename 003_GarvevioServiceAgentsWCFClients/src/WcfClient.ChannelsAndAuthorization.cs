@@ -14,7 +14,7 @@ namespace Garvevio.ServiceAgents.WCFClients
     public partial class WcfClient
     {
         //======================================================================================
-#if DUPLICATE // the same member stands in WcfClient.5.cs; that copy is built
+#if DUPLICATE // the same member stands in WcfClient.SingleSignOn.cs; that copy is built
         public static async Task<Object> GetMachineLocation(string machineName, string machineIP)
         {
             dynamic parameters = new ExpandoObject();

@@ -21,7 +21,7 @@ namespace Garvevio.UI.WPF.PowerPointPublisher
 {
     public partial class PublishControl : UserControl
     {
-#if DUPLICATE // LoadMediafiles, LoadCustomers (.2), LoadChannels (.2) and LoadPlayblocks (.3) load the lists
+#if DUPLICATE // LoadMediafiles, LoadCustomers (PublishControl.CustomersAndLayout.cs), LoadChannels (PublishControl.CustomersAndLayout.cs) and LoadPlayblocks (PublishControl.Playblocks.cs) load the lists
         /// <summary>
         /// Fetches the media files of one playblock on a worker thread; the continuation always
         /// decrements PendingTaskCount, on success or on fault.

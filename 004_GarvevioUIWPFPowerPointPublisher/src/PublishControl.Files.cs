@@ -14,7 +14,7 @@ namespace Garvevio.UI.WPF.PowerPointPublisher
     {
         #region METHODS
 
-#if DUPLICATE // PublishPresentation (.11) dispatches the publish, to CreateAndSaveVideoAsync (.14)
+#if DUPLICATE // PublishPresentation (PublishControl.Publishing.cs) dispatches the publish, to CreateAndSaveVideoAsync (PublishControl.Video.cs)
         private async Task SaveFileToLocalDisk(int playblockId, int storageId)
         {
             try
@@ -73,7 +73,7 @@ namespace Garvevio.UI.WPF.PowerPointPublisher
             }
         }
 
-#if DUPLICATE // PublishPlayblock (.12) exports all slides or the current one
+#if DUPLICATE // PublishPlayblock (PublishControl.Slides.cs) exports all slides or the current one
         private async Task SaveImage(int playblockId, int storageId)
         {
             try
@@ -227,7 +227,7 @@ namespace Garvevio.UI.WPF.PowerPointPublisher
             }
         }
 
-#if DUPLICATE // stageCtr (.13) registers and queues each file; Swf_UploadFilesAsync (.15) uploads the queue
+#if DUPLICATE // stageCtr (PublishControl.Staging.cs) registers and queues each file; Swf_UploadFilesAsync (PublishControl.Upload.cs) uploads the queue
         private async Task SaveMediafile(string filePath, int playblockId, int storageId, int slideIndex = 0)
         {
             try
