@@ -4,7 +4,7 @@
 # Without a display the window runs under xvfb-run (nothing to see, but the add-in starts).
 set -euo pipefail
 cd "$(dirname "$0")/../.."
-ADDIN=004_GarvevioUIWPFPowerPointPublisher/bin/Debug/net48/Garvevio.UI.WPF.PowerPointPublisher.dll
+ADDIN=Garvevio.UI.WPF.PowerPointPublisher/bin/Debug/net48/Garvevio.UI.WPF.PowerPointPublisher.dll
 HOST=stubs/PowerPointHost/bin/Debug/net48/PowerPointHost.exe
 
 [ -f "$ADDIN" ] && [ -f "$HOST" ] || dotnet build Garvevio.sln -c Debug -nologo -v minimal

@@ -19,7 +19,7 @@ namespace Garvevio.Tests
     public sealed class AddInSession : IDisposable
     {
         public static readonly string AddInPath = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory,
-            "../../../../../004_GarvevioUIWPFPowerPointPublisher/bin/Debug/net48/Garvevio.UI.WPF.PowerPointPublisher.dll"));
+            "../../../../../Garvevio.UI.WPF.PowerPointPublisher/bin/Debug/net48/Garvevio.UI.WPF.PowerPointPublisher.dll"));
 
         /// <summary>Where the back-end stand-in writes its mails.</summary>
         public static readonly string Outbox = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory,

@@ -11,7 +11,7 @@ namespace Garvevio.Tests
     public class AddInStartTests
     {
         private static readonly string AddInPath = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory,
-            "../../../../../004_GarvevioUIWPFPowerPointPublisher/bin/Debug/net48/Garvevio.UI.WPF.PowerPointPublisher.dll"));
+            "../../../../../Garvevio.UI.WPF.PowerPointPublisher/bin/Debug/net48/Garvevio.UI.WPF.PowerPointPublisher.dll"));
 
         /// <summary>Runs in the add-in's domain: starts the host window with the add-in and reports what it shows.</summary>
         public class Probe : MarshalByRefObject

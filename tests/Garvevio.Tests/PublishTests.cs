@@ -17,7 +17,7 @@ namespace Garvevio.Tests
     public class PublishTests
     {
         private static readonly string AddInPath = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory,
-            "../../../../../004_GarvevioUIWPFPowerPointPublisher/bin/Debug/net48/Garvevio.UI.WPF.PowerPointPublisher.dll"));
+            "../../../../../Garvevio.UI.WPF.PowerPointPublisher/bin/Debug/net48/Garvevio.UI.WPF.PowerPointPublisher.dll"));
 
         /// <summary>Runs in the add-in's domain: the host window with the add-in, logged in, and the publish pane.</summary>
         public class Pane : MarshalByRefObject
