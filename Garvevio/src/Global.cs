@@ -233,8 +233,7 @@ namespace Garvevio {
                 rng.GetBytes(buffer);
             }
             // BitConverter yields "AB-CD-EF"; the dashes are removed before trimming to length.
-            string result = System.BitConverter.ToString(buffer);
-            return result.Replace("-", "").Substring(0, length);
+            return System.BitConverter.ToString(buffer).Replace("-", "").Substring(0, length);
         }
 
         /// <summary>

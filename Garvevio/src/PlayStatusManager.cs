@@ -243,9 +243,8 @@ namespace Garvevio
         /// </summary>
         public DMPlayer ResetDMStatusInfo(string dmdir, int processId, int machineApplicationId)
         {
-            DMPlayer playStatus = null;
             int currentFileSr = (int)ReadFromRegistry(machineApplicationId, "CurrentFileSr", 0);
-            playStatus = new DMPlayer();
+            DMPlayer playStatus = new DMPlayer();
             playStatus.MachineApplicationId = machineApplicationId;
             playStatus.ProcessID = processId;
             playStatus.DMPath = dmdir;

@@ -69,7 +69,7 @@ namespace Garvevio.Utility
             // gives "2 days 02:59".
             if (spanDuration.TotalDays >= 1)
             {
-                int numOfDays = (int)spanDuration.Days;
+                int numOfDays = spanDuration.Days;
                 string events = string.Format("{0} {1}", numOfDays, numOfDays > 1 ? "days" : "day");
                 strDuration = string.Format("{0} {1:d2}:{2:d2}", events, spanDuration.Hours, spanDuration.Minutes);
             }
@@ -127,11 +127,11 @@ namespace Garvevio.Utility
         /// <returns>Duration in String</returns>
         public static string GetDurationString2(double TimeInSeconds)
         {
-            string strDuration = string.Empty;
+            string strDuration;
             TimeSpan spanDuration = TimeSpan.FromSeconds(TimeInSeconds);
             if (spanDuration.TotalDays >= 1)
             {
-                int numOfDays = (int)spanDuration.Days;
+                int numOfDays = spanDuration.Days;
                 string events = string.Format("{0} {1}", numOfDays, numOfDays > 1 ? "days" : "day");
                 // Hours and minutes are not padded here. 90061 seconds gives "1 day 1hr 1min".
                 strDuration = string.Format("{0} {1}hr {2}min", events, spanDuration.Hours, spanDuration.Minutes);

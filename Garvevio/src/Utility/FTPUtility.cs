@@ -133,7 +133,6 @@ namespace Garvevio.Utility
                 request.Credentials = new NetworkCredential(username, password);
                 response = (FtpWebResponse)request.GetResponse();
                 ftpStream = response.GetResponseStream();
-                long contentLength = response.ContentLength;
                 int bufferSize = 2048;
                 int readCount;
                 byte[] buffer = new byte[bufferSize];

@@ -35,7 +35,6 @@ namespace Garvevio.Utility
         {
             System.Net.NetworkInformation.Ping myPing = new System.Net.NetworkInformation.Ping();
 
-            string host = hostName;
             int timeout = 1000;
             PingReply reply = null;
 
@@ -43,7 +42,7 @@ namespace Garvevio.Utility
             {
                 for (int i = 0; i <= 10; i++)
                 {
-                    reply = myPing.Send(host, timeout);
+                    reply = myPing.Send(hostName, timeout);
                     if (reply.Status == System.Net.NetworkInformation.IPStatus.HardwareError)
                     {
                         break;
@@ -130,7 +129,7 @@ namespace Garvevio.Utility
                         smtp.Credentials = new System.Net.NetworkCredential(userName, password, AppSettings.Get("OTDomain"));
                         // Convert.ToInt16 throws for ports above 32767. That exception lands in
                         // the catch.
-                        smtp.Port = (int)Convert.ToInt16(defaultPort);
+                        smtp.Port = Convert.ToInt16(defaultPort);
 
                         smtp.EnableSsl = true;
 

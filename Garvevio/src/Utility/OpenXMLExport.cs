@@ -27,8 +27,7 @@ namespace Garvevio.Utility
             // Both the output file and the template are at fixed paths on drive D; the output is
             // overwritten on each call.
             var dir = new DirectoryInfo(@"d:\");
-            var file = dir;
-            FileInfo newFile = new FileInfo(file.FullName + @"\sample3.xlsx");
+            FileInfo newFile = new FileInfo(dir.FullName + @"\sample3.xlsx");
             FileInfo template = new FileInfo(dir.FullName + @"\temp.xlsx");
 
             if (!template.Exists)

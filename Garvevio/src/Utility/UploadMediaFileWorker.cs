@@ -501,8 +501,7 @@ namespace Garvevio.Utility
 
 				byte[] buffer = new byte[CHUNK_SIZE + 1];
 
-				FileStream file = null;
-				file = new FileStream(item.LocalFilePath, FileMode.Open, FileAccess.Read);
+				FileStream file = new FileStream(item.LocalFilePath, FileMode.Open, FileAccess.Read);
 				item.FileLength = (int)file.Length;
 				item.FileOffset = 0;
 
@@ -615,7 +614,6 @@ namespace Garvevio.Utility
                 Stream requestStream = webRequest.GetRequestStream();
                 requestStream.Write(buffer, 0, buffer.Length);
 
-                string strResponse = string.Empty;
                 HttpWebResponse webResponse = (HttpWebResponse)webRequest.GetResponse();
                 webResponse.Close();
 
@@ -938,7 +936,7 @@ namespace Garvevio.Utility
 							}
 							else
 							{
-								string msg = String.Empty;
+								string msg;
 								if (item == null)
 								{
 									msg = String.Format("Skipping Upload of file: {0} : ItemNull.", "!!null!!");
