@@ -19,7 +19,7 @@ namespace Garvevio.ServiceAgents.WCFClients
             // The anonymous type's property names are the parameter names the service expects, so
             // renaming one changes the request.
             var request = new { authToken = authToken, channelId = channelId, fields = fields };
-            var apiResult = ((JsonObject)await MakeRequest("media_getplayblocksbychannelid_filtered", request));
+            var apiResult = await MakeRequest("media_getplayblocksbychannelid_filtered", request);
 
             // The entry is turned back into text and parsed again, so the items come back as
             // untyped objects.
@@ -34,7 +34,7 @@ namespace Garvevio.ServiceAgents.WCFClients
             // call, and it is sent exactly as written.
             var request = new { authToken = authToken, channelID = channelID };
 
-            var apiResult = ((JsonObject)await MakeRequest("media_getscreendesignsbychannel", request));
+            var apiResult = await MakeRequest("media_getscreendesignsbychannel", request);
             return JsonConvert.DeserializeObject<List<object>>(
                 apiResult["Media_GetScreenDesignsByChannelResult"].ToString());
         }
@@ -43,7 +43,7 @@ namespace Garvevio.ServiceAgents.WCFClients
         {
             var request = new { machineName = machineName, machineIp = machineIp };
 
-            var apiResult = ((JsonObject)await MakeRequest("db_getplayerconfigsbymachine", request));
+            var apiResult = await MakeRequest("db_getplayerconfigsbymachine", request);
             return JsonConvert.DeserializeObject<List<object>>(
                 apiResult["DB_GetPlayerConfigsByMachineResult"].ToString());
         }

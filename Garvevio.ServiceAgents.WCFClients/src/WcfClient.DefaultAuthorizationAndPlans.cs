@@ -16,9 +16,7 @@ namespace Garvevio.ServiceAgents.WCFClients
 
             // The cast from the RestSharp JsonObject entry assumes the service replied with a
             // number; a missing key or other type throws here.
-            double jsonObject = Convert.ToDouble(jsonRestResponse["DB_AuthorizeDefaultResult"]);
-            
-            return jsonObject;
+            return Convert.ToDouble(jsonRestResponse["DB_AuthorizeDefaultResult"]);
         }
 
         public async Task<int> Media_DeleteMediaFile(double authToken, int mediaId, int playblockId)
@@ -29,9 +27,7 @@ namespace Garvevio.ServiceAgents.WCFClients
 
             // Reparsing the reply text as JSON makes a non-integer result throw instead of passing
             // through.
-            int verifiedResult = JsonConvert.DeserializeObject<int>(intResult);
-
-            return verifiedResult;
+            return JsonConvert.DeserializeObject<int>(intResult);
         }
 
         /// <summary>
@@ -44,9 +40,7 @@ namespace Garvevio.ServiceAgents.WCFClients
 
             var result = jsonRestResponse["DB_FutureMediaPlanGetResult"].ToString();
 
-            var convertResult = JsonConvert.DeserializeObject<List<object>>(result);
-
-            return convertResult;
+            return JsonConvert.DeserializeObject<List<object>>(result);
         }
     }
 }

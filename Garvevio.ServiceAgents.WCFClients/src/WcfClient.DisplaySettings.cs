@@ -28,9 +28,7 @@ namespace Garvevio.ServiceAgents.WCFClients
 
             // The result field holds a JSON-encoded string, so it is deserialized again rather
             // than used as raw text.
-            string url = JsonConvert.DeserializeObject<string>(response["DB_GetWeatherUrlResult"].ToString());
-
-            return url;
+            return JsonConvert.DeserializeObject<string>(response["DB_GetWeatherUrlResult"].ToString());
         }
 
         #endregion Weather
@@ -52,9 +50,7 @@ namespace Garvevio.ServiceAgents.WCFClients
 
             // Deserializing to object leaves the value untyped, so a JSON object or array comes
             // back as a Newtonsoft token.
-            var result = JsonConvert.DeserializeObject<object>(response["User_GetUserPreferenceResult"].ToString());
-
-            return result;
+            return JsonConvert.DeserializeObject<object>(response["User_GetUserPreferenceResult"].ToString());
         }
 
         #endregion Users
@@ -79,8 +75,7 @@ namespace Garvevio.ServiceAgents.WCFClients
             // throw.
             if (response["Media_GetScreenDesignsResult"] != null)
             {
-                List<dynamic> results = JsonConvert.DeserializeObject<List<dynamic>>(response["Media_GetScreenDesignsResult"]?.ToString());
-                return results;
+                return JsonConvert.DeserializeObject<List<dynamic>>(response["Media_GetScreenDesignsResult"]?.ToString());
             }
             else
             {

@@ -30,11 +30,9 @@ namespace Garvevio.ServiceAgents.WCFClients
 
             JsonObject response = await MakeRequest("socialPPP_getlogindetails", searchtemplate);
 
-            var jsonresp = response["SocialPPP_GetLoginSignUpTokenDetailsResult"];
-
             // Round-trips the JSON node through a string so the caller gets a Json.NET object
             // usable as dynamic rather than a RestSharp JsonObject.
-            return JsonConvert.DeserializeObject<object>(jsonresp.ToString());
+            return JsonConvert.DeserializeObject<object>(response["SocialPPP_GetLoginSignUpTokenDetailsResult"].ToString());
         }
         #endregion Authentication
 
@@ -49,9 +47,7 @@ namespace Garvevio.ServiceAgents.WCFClients
 
                 JsonObject response = await MakeRequest("media_saveuploadchunk", searchtemplate);
 
-                var jsonresp = response["Media_SaveUploadChunkResult"];
-
-                return JsonConvert.DeserializeObject<object>(jsonresp.ToString());
+                return JsonConvert.DeserializeObject<object>(response["Media_SaveUploadChunkResult"].ToString());
             }
 
             public async Task<dynamic> Media_GetPlayblockSchedule(double authToken, int playblockId)
@@ -64,9 +60,7 @@ namespace Garvevio.ServiceAgents.WCFClients
 
                 JsonObject response = await MakeRequest("media_getplayblockschedule", searchtemplate);
 
-                var jsonresp = response["Media_GetPlayblockScheduleResult"];
-
-                return JsonConvert.DeserializeObject<object>(jsonresp.ToString());
+                return JsonConvert.DeserializeObject<object>(response["Media_GetPlayblockScheduleResult"].ToString());
             }
 
             public async Task<List<dynamic>> Media_LookUp(double authToken, int channelId, string[] fields)
@@ -80,10 +74,8 @@ namespace Garvevio.ServiceAgents.WCFClients
 
                 JsonObject response = await MakeRequest("media_lookup", searchtemplate);
                 // The result key is spelled "Lookup" with a lowercase u, unlike the method name.
-                var jsonresp = response["Media_LookupResult"];
-
                 // Deserializes to a list, so the service result must be a JSON array.
-                return JsonConvert.DeserializeObject<List<dynamic>>(jsonresp.ToString());
+                return JsonConvert.DeserializeObject<List<dynamic>>(response["Media_LookupResult"].ToString());
             }
         #endregion    
     }

@@ -18,9 +18,7 @@ namespace Garvevio.ServiceAgents.WCFClients
             JsonObject result = await MakeRequest("media_savemediafile", param);
             // The reply is read from the member named after the operation plus "Result"; its text
             // is parsed again as JSON, so the service returns the array as a nested value.
-            var results = JsonConvert.DeserializeObject<string[]>(result["Media_SaveMediaFileResult"].ToString());
-
-            return results;
+            return JsonConvert.DeserializeObject<string[]>(result["Media_SaveMediaFileResult"].ToString());
         }
 
         public async Task<dynamic> Media_SaveUploadChunk(double authToken, dynamic dto)

@@ -25,9 +25,7 @@ namespace Garvevio.ServiceAgents.WCFClients
             // The result is read from the "User_OTPGetSetResult" key; the value is re-parsed from
             // its JSON text into a loosely typed object, so callers must inspect its shape
             // themselves.
-            object toReturn = JsonConvert.DeserializeObject<object>(objectResponse["User_OTPGetSetResult"].ToString());
-
-            return toReturn;
+            return JsonConvert.DeserializeObject<object>(objectResponse["User_OTPGetSetResult"].ToString());
         }
 
         public static async Task<bool> SendUserCredentialsEmail(string username)
@@ -40,8 +38,7 @@ namespace Garvevio.ServiceAgents.WCFClients
             JsonObject objectResponse = await MakeRequest("user_sendpassword", payload);
             // An explicit cast to bool, so the call throws if the "User_PasswordSendResult" key
             // holds a value that cannot be read as a boolean.
-            var toReturn = (bool)objectResponse["User_PasswordSendResult"];
-            return toReturn;
+            return (bool)objectResponse["User_PasswordSendResult"];
         }
         private static async Task<bool> UpdateBlockerStatus(string machineName, string commandType, bool status)
         {

@@ -76,9 +76,7 @@ namespace Garvevio.ServiceAgents.WCFClients
             };
 
             JsonObject channelScheduleXml = await MakeRequest("db_getplanbychannelid2", args);
-            var channelSchedule = JsonConvert.DeserializeObject<List<object>>(channelScheduleXml["DB_GetPlanByChannelId2Result"].ToString());
-
-            return channelSchedule;
+            return JsonConvert.DeserializeObject<List<object>>(channelScheduleXml["DB_GetPlanByChannelId2Result"].ToString());
         }
     }
 }

@@ -24,9 +24,7 @@ namespace Garvevio.ServiceAgents.WCFClients
 
             
 
-            List<object> Result = JsonConvert.DeserializeObject<List<object>>(queryAsJson["DB_RetrieveMediaPlanTemp2Result"].ToString());
-            
-            return Result;
+            return JsonConvert.DeserializeObject<List<object>>(queryAsJson["DB_RetrieveMediaPlanTemp2Result"].ToString());
         }
 
 
@@ -41,9 +39,7 @@ namespace Garvevio.ServiceAgents.WCFClients
 
             // The result is unboxed as long, so the reply must carry an integer here; any value
             // other than 1 reports failure.
-            bool Result = (((long)queryAsJson["DB_PlayerChannelSaveResult"]) == 1L) ? true : false;
-
-            return Result;
+            return (((long)queryAsJson["DB_PlayerChannelSaveResult"]) == 1L) ? true : false;
         }
 
 
@@ -60,17 +56,13 @@ namespace Garvevio.ServiceAgents.WCFClients
             
             // Unlike PlayerChannelSave, this result is read as a JSON boolean, not as a 1/0
             // number.
-            bool Result = (bool)queryAsJson["DB_MachineAttributeSaveResult"];
-            
-            return Result;
+            return (bool)queryAsJson["DB_MachineAttributeSaveResult"];
         }
 
 
         public async Task<string[]> GetApplicationCredentials(double authToken, object dto)
         {
             
-            string[] Result;
-
             // Held as dynamic so the nested result can be indexed by field name without declaring
             // a type.
             dynamic queryAsJson = await MakeRequest(Constants.Query_sp_GetApplicationCredentials, new
@@ -81,13 +73,11 @@ namespace Garvevio.ServiceAgents.WCFClients
             
 
             // Order is fixed: index 0 is the username, index 1 the password.
-            Result = new string[]
+            return new string[]
             {
                 (string)queryAsJson["DB_SPGetApplicationCredentialsResult"]["Username"],
                 (string)queryAsJson["DB_SPGetApplicationCredentialsResult"]["Password"]
             };
-
-            return Result;
 
         }
 

@@ -115,9 +115,7 @@ namespace Garvevio.ServiceAgents.WCFClients
 
            // The content is parsed without checking the status code, so a failed or empty response
            // surfaces here or at the caller's cast, not as an HTTP error.
-           JsonObject jsonObject = (JsonObject)SimpleJson.DeserializeObject<JsonObject>(response.Content);
-
-            return jsonObject;
+            return SimpleJson.DeserializeObject<JsonObject>(response.Content);
         }
 
         /// <summary>
@@ -550,8 +548,7 @@ namespace Garvevio.ServiceAgents.WCFClients
                 playblockId = playblockId,
 
             };
-            var data = (List<Object>)(await MakeRequest("screendesign_get", param))["ScreenDesign_GetResult"];
-            return data;
+            return (List<Object>)(await MakeRequest("screendesign_get", param))["ScreenDesign_GetResult"];
         }
 
         /// <summary>
@@ -578,8 +575,7 @@ namespace Garvevio.ServiceAgents.WCFClients
                 password = password,
                
             };
-            var result = (Boolean)(await MakeRequest("channelauth_authenticate", param))["ChannelAuth_AuthenticateResult"];
-            return result;
+            return (Boolean)(await MakeRequest("channelauth_authenticate", param))["ChannelAuth_AuthenticateResult"];
         }
     }
 }

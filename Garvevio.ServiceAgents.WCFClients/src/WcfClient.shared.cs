@@ -30,9 +30,7 @@ namespace Garvevio.ServiceAgents.WCFClients
             JsonObject jsonResult = await MakeRequest("media_filesgetbyplayblockid", param);
             // The result member is re-serialized to text and parsed again, turning the JsonObject
             // node into plain objects; a missing member fails here.
-            List<object> mediaFiles = JsonConvert.DeserializeObject<List<object>>(jsonResult["Media_FilesGetByPlayblockIDResult"].ToString());
-
-            return mediaFiles;
+            return JsonConvert.DeserializeObject<List<object>>(jsonResult["Media_FilesGetByPlayblockIDResult"].ToString());
         }
 
         public async Task<List<object>> GetOMNIWallMediaFilesByPlaylistIDFilteredAsync(double authToken, int playblockId, Boolean includeActive = true, Boolean includeExpired = false, Boolean includeFuture = false, string[] fields = null)
@@ -49,9 +47,7 @@ namespace Garvevio.ServiceAgents.WCFClients
             JsonObject jsonResult = await MakeRequest("media_filesgetbyplayblockid_filtered", param);
             // The filtered endpoint wraps its list in an object, so the array is read from its
             // "Value" member rather than from the result itself.
-            List<object> mediaFiles = JsonConvert.DeserializeObject<List<object>>(((JsonObject)jsonResult["Media_FilesGetByPlayblockID_FilteredResult"])["Value"].ToString());
-
-            return mediaFiles;
+            return JsonConvert.DeserializeObject<List<object>>(((JsonObject)jsonResult["Media_FilesGetByPlayblockID_FilteredResult"])["Value"].ToString());
         }
 
         public async Task<dynamic> GetOMNIWallPendingMediaAsync(double authToken)
