@@ -638,9 +638,9 @@ namespace Garvevio.Data.DataTransferObjects
             this.IsRight = entity.IsRight;
             this.IsBottom = entity.IsBottom;
             this.LastUpdatedBy = entity.LastUpdatedBy;
-            // The entity's value is wrapped as non-nullable, so LastUpdatedOn is never null after
+            // The entity's value is non-nullable, so LastUpdatedOn is never null after
             // this constructor.
-            this.LastUpdatedOn = new DateTime?(entity.LastUpdatedOn);
+            this.LastUpdatedOn = entity.LastUpdatedOn;
             this.JsonString = entity.JsonString;
         }
     }

@@ -340,9 +340,9 @@ namespace Garvevio.Data.DataTransferObjects
         /// </summary>
         public FilterMediaFileItemDTO(DataRow dr)
         {
-            // This initial value is only a starting point. int.TryParse always assigns its out
+            // No initial value is needed. int.TryParse always assigns its out
             // argument, and sets 0 when parsing fails.
-            int number = -1;
+            int number;
             if (dr.Table.Columns.Contains("SongComment") && !dr.IsNull("SongComment"))
             {
                 // Uses ToString rather than Convert.ToString. The DBNull check above guarantees
@@ -399,9 +399,8 @@ namespace Garvevio.Data.DataTransferObjects
             }
             if (dr.Table.Columns.Contains("Rating") && !dr.IsNull("Rating"))
             {
-                number = -1;
                 // Text that is not an integer, such as "4.5", makes TryParse store 0, so Rating
-                // becomes 0 rather than -1.
+                // becomes 0.
                 int.TryParse(dr["Rating"].ToString(), out number);
                 // Values above 5 are shifted down by 5, so 7 becomes 2 and 10 becomes 5. Values
                 // from 0 to 5 are kept as they are. Values of 11 or more stay above 5 (12 becomes
@@ -410,7 +409,6 @@ namespace Garvevio.Data.DataTransferObjects
             }
             if (dr.Table.Columns.Contains("Bpm") && !dr.IsNull("Bpm"))
             {
-                number = -1;
                 // Text that fails to parse gives Bpm 0. The same holds for Dance and Year below.
                 int.TryParse(dr["Bpm"].ToString(), out number);
                 Bpm = number;
@@ -445,13 +443,11 @@ namespace Garvevio.Data.DataTransferObjects
             }
             if (dr.Table.Columns.Contains("Dance") && !dr.IsNull("Dance"))
             {
-                number = -1;
                 int.TryParse(dr["Dance"].ToString(), out number);
                 Dance = number;
             }
             if (dr.Table.Columns.Contains("Ext_year") && !dr.IsNull("Ext_year"))
             {
-                number = -1;
                 int.TryParse(dr["Ext_year"].ToString(), out number);
                 Year = number;
             }

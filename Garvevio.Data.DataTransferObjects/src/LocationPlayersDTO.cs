@@ -477,7 +477,7 @@ namespace Garvevio.Data.DataTransferObjects
         /// </summary>
         public static string GetPlayerStage(int playerStageID)
         {
-            string stage = string.Empty;
+            string stage;
             Stage playerStage;
             // The return value is ignored. A numeric string always parses, even when no member has
             // that value, and a failed parse leaves playerStage at 0.

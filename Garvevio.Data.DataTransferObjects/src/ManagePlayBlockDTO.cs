@@ -200,12 +200,6 @@ namespace Garvevio.Data.DataTransferObjects
             {
                 this.Overlay = r["Overlay"].ToString();
             }
-            // This reads OverLayID a second time with the same result. Removing either read still
-            // needs the column to be present.
-            if (!r.IsNull("OverLayID"))
-            {
-                this.OverlayId = Convert.ToInt32(r["OverLayID"]);
-            }
            // The customer columns are required in the row too, even for play blocks that have no
            // customer; a DB null simply leaves 0.
            if (!r.IsNull("CustomerProfileID"))

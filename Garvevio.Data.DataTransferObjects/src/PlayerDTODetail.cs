@@ -444,8 +444,7 @@ namespace Garvevio.Data.DataTransferObjects
                 // Pads single characters only, so "7" becomes "07" while "-5" is left as is.
                 if (val.Length < 2)
                 {
-                    int i = 0;
-                    return i.ToString() + val;
+                    return "0" + val;
                 }
                 else
                 {
