@@ -214,7 +214,7 @@ namespace Garvevio.UI.WPF.PowerPointPublisher
                 if (_clientApp == null)
                 {
                     ServicePointManager.Expect100Continue = true;
-                    ServicePointManager.SecurityProtocol = (SecurityProtocolType)(SecurityProtocolType.Tls12 | SecurityProtocolType.Tls13);
+                    ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12 | SecurityProtocolType.Tls13;
                     var clientId = ConfigurationManager.AppSettings.Get("Office365AppClientID");
                     // Login through common endpoints for Azure (enterprise) & Live accounts
                     string authority = "common";
@@ -233,8 +233,7 @@ namespace Garvevio.UI.WPF.PowerPointPublisher
                 var webRequest = new HttpRequestMessage(HttpMethod.Get, url);
                 webRequest.Headers.Authorization = new AuthenticationHeaderValue("Bearer", token);
                 var response = await httpClient.SendAsync(webRequest);
-                var responseContent = await response.Content.ReadAsStringAsync();
-                return responseContent;
+                return await response.Content.ReadAsStringAsync();
             }
             catch (Exception ex)
             {
@@ -273,7 +272,7 @@ namespace Garvevio.UI.WPF.PowerPointPublisher
                 double pixelHeight;
                 if (height == 0)
                 {
-                    pixelHeight = (Convert.ToDouble(img.Width) / img.Height) * width;
+                    pixelHeight = (img.Width / img.Height) * width;
                 }
                 else
                 {

@@ -349,8 +349,7 @@ namespace Garvevio.UI.WPF.PowerPointPublisher
 
         private void registerUser_FormClosed(object sender, FormClosedEventArgs e)
         {
-            bool isRefreshRequired = (sender as RegisterUser).IsRefreshRequired;
-            if (isRefreshRequired)
+            if ((sender as RegisterUser).IsRefreshRequired)
             {
                 FillUserInfo();
             }

@@ -60,8 +60,7 @@ namespace Garvevio.UI.WPF.PowerPointPublisher
                     // With nothing marked, no dialog appears and the inactive PPT items are archived.
                     if (counter > 0)
                     {
-                        var result = MessageBox.Show(string.Format("Are you sure you want to delete {0} file(s)?", counter), "GarvevioOMNI", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk);
-                        switch (result)
+                        switch (MessageBox.Show(string.Format("Are you sure you want to delete {0} file(s)?", counter), "GarvevioOMNI", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk))
                         {
                             case DialogResult.Yes:
                                 {

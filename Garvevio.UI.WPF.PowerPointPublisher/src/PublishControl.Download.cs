@@ -116,9 +116,7 @@ namespace Garvevio.UI.WPF.PowerPointPublisher
                         sfd.Filter = "All Files (*.*) | *.*";
                     }
 
-                    var result = sfd.ShowDialog();
-
-                    if (result == DialogResult.OK)
+                    if (sfd.ShowDialog() == DialogResult.OK)
                     {
                         WebClient wc = new WebClient();
 

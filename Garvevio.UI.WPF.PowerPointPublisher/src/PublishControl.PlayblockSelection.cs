@@ -54,8 +54,7 @@ namespace Garvevio.UI.WPF.PowerPointPublisher
         
         private void btnCancel_Click(object sender, EventArgs e)
         {
-            DialogResult ret = MessageBox.Show("Are you sure to quit publishing?", "GarvevioOMNI", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk);
-            if (ret != DialogResult.Yes)
+            if (MessageBox.Show("Are you sure to quit publishing?", "GarvevioOMNI", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) != DialogResult.Yes)
             {
                 return;
             }

@@ -59,7 +59,7 @@ namespace Garvevio.UI.WPF.PowerPointPublisher
             System.Globalization.CultureInfo ci = new System.Globalization.CultureInfo("en-US");
             if (Globals.ThisAddIn.ThisOptions.SavingOption == DBPPTSavingOption.Picture)
             {
-                paramz.Duration = txtDuration.Text.ToString(ci);
+                paramz.Duration = txtDuration.Text;
             }
             else
             {
@@ -72,7 +72,7 @@ namespace Garvevio.UI.WPF.PowerPointPublisher
                 // whether the save succeeds, throws or returns no parsable ID.
                 Globals.ThisAddIn.ThisPublishingOption.PendingTaskCount++;
                 string[] resultParses = await WcfClient.SaveMediafile(Globals.ThisAddIn.ThisPublishingOption.AuthToken, paramz);
-                int mediaid = 0;
+                int mediaid;
                 // Only queues an upload when the first result parses as an integer media ID.
                 // Otherwise the file is silently skipped.
                 if (Int32.TryParse(resultParses[0], out mediaid))

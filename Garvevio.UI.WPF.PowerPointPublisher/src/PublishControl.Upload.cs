@@ -110,8 +110,7 @@ namespace Garvevio.UI.WPF.PowerPointPublisher
                                     dynamic toReturnObject = null;
                                     try
                                     {
-                                        double tokenId = Globals.ThisAddIn.ThisPublishingOption.AuthToken;
-                                        toReturnObject = await WcfClient.SaveUploadChunk(tokenId, item);
+                                        toReturnObject = await WcfClient.SaveUploadChunk(Globals.ThisAddIn.ThisPublishingOption.AuthToken, item);
                                     }
                                     catch (Exception ex)
                                     {
@@ -179,7 +178,6 @@ namespace Garvevio.UI.WPF.PowerPointPublisher
                                     bufferSize = 1048576;
                                 }
 
-                                buffer = null;
                                 buffer = new byte[bufferSize];
                                 bytesRead = fileStream.Read(buffer, 0, buffer.Length);
                             }

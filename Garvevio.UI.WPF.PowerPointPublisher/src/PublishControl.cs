@@ -182,7 +182,7 @@ namespace Garvevio.UI.WPF.PowerPointPublisher
                     {
                         // Archives are awaited one at a time, so a fault on one item stops the
                         // rest of the loop.
-                        Boolean _result = await WcfClient.ArchivePPTFile(Globals.ThisAddIn.ThisPublishingOption.AuthToken, (int)_medFile.MediaID);
+                        await WcfClient.ArchivePPTFile(Globals.ThisAddIn.ThisPublishingOption.AuthToken, (int)_medFile.MediaID);
                     }
                     break;
                 default: // delete the files marked for delete
@@ -269,8 +269,7 @@ namespace Garvevio.UI.WPF.PowerPointPublisher
                 if (e.ColumnIndex == 2)
                 {
                     dynamic mediaObject = dgPlayblock.Rows[e.RowIndex].DataBoundItem;
-                    DataGridViewCell _celltoolTip = dgPlayblock.Rows[e.RowIndex].Cells[e.ColumnIndex];
-                    _celltoolTip.ToolTipText = string.Format("{0} – {1}", mediaObject.ReleaseDate.ToString("dd.M.yyyy"), mediaObject.ExpireDate.ToString("dd.M.yyyy"));
+                    dgPlayblock.Rows[e.RowIndex].Cells[e.ColumnIndex].ToolTipText = string.Format("{0} – {1}", mediaObject.ReleaseDate.ToString("dd.M.yyyy"), mediaObject.ExpireDate.ToString("dd.M.yyyy"));
                 }
             }
         }
