@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
-using GenralDTO = Garvevio.Data.DataTransferObjects.GeneralDTO;
 
 namespace Garvevio.Data.DataTransferObjects
 {

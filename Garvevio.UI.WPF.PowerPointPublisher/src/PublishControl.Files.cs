@@ -227,7 +227,7 @@ namespace Garvevio.UI.WPF.PowerPointPublisher
             }
         }
 
-#if DUPLICATE // stageCtr (PublishControl.Staging.cs) registers and queues each file; Swf_UploadFilesAsync (PublishControl.Upload.cs) uploads the queue
+#if DUPLICATE // SaveMediafileAndQueueUpload (PublishControl.Staging.cs) registers and queues each file; Swf_UploadFilesAsync (PublishControl.Upload.cs) uploads the queue
         private async Task SaveMediafile(string filePath, int playblockId, int storageId, int slideIndex = 0)
         {
             try

@@ -18,24 +18,24 @@ namespace Garvevio.UI.WPF.PowerPointPublisher
         {
             string fileLocalPath = null;
 
-            int widthXAxis = 0;
-            int heightXAxis = 0;
+            int slideWidth = 0;
+            int slideHeight = 0;
 
 
             // Both branches read the same width and height, so the orientation option has no
             // effect on image size. Slide sizes are in points and the cast truncates them, so
             // 540.6 becomes 540 pixels.
-            var dHeight = Globals.ThisAddIn.ThisOptions.Orientation;
+            var orientation = Globals.ThisAddIn.ThisOptions.Orientation;
 
-            if (dHeight == DBPPTOrientation.Potrait)
+            if (orientation == DBPPTOrientation.Potrait)
             {
-                widthXAxis = (int)Globals.ThisAddIn.Application.ActivePresentation.PageSetup.SlideWidth;
-                heightXAxis = (int)Globals.ThisAddIn.Application.ActivePresentation.PageSetup.SlideHeight;
+                slideWidth = (int)Globals.ThisAddIn.Application.ActivePresentation.PageSetup.SlideWidth;
+                slideHeight = (int)Globals.ThisAddIn.Application.ActivePresentation.PageSetup.SlideHeight;
             }
             else
             {
-                widthXAxis = (int)Globals.ThisAddIn.Application.ActivePresentation.PageSetup.SlideWidth;
-                heightXAxis = (int)Globals.ThisAddIn.Application.ActivePresentation.PageSetup.SlideHeight;
+                slideWidth = (int)Globals.ThisAddIn.Application.ActivePresentation.PageSetup.SlideWidth;
+                slideHeight = (int)Globals.ThisAddIn.Application.ActivePresentation.PageSetup.SlideHeight;
             }
 
             DialogResult uploadAll = DialogResult.No;
@@ -59,11 +59,11 @@ namespace Garvevio.UI.WPF.PowerPointPublisher
                     for (int i = 1; Globals.ThisAddIn.Application.ActivePresentation.Slides.Count >= i; i++)
                     {
                         fileLocalPath = GetFileLocalPath(GetSlideFileName());
-                        Globals.ThisAddIn.Application.ActivePresentation.Slides[i].Export(fileLocalPath, "jpg", widthXAxis, heightXAxis);
+                        Globals.ThisAddIn.Application.ActivePresentation.Slides[i].Export(fileLocalPath, "jpg", slideWidth, slideHeight);
                         lblStatus.Text = "Creating slides... " + String.Format("{0,3}", i);
                         // Each file is registered before the next slide is exported, so the slides
                         // are queued for upload in order.
-                        await stageCtr(fileLocalPath, storageId, playblockId, i);
+                        await SaveMediafileAndQueueUpload(fileLocalPath, storageId, playblockId, i);
                     }
                     lblStatus.Text = "Creating slides... done";
 
@@ -78,11 +78,11 @@ namespace Garvevio.UI.WPF.PowerPointPublisher
                         // This throws when the active window has no slide selected, and the catch
                         // then shows the failure message.
                         int slideIndex = Globals.ThisAddIn.Application.ActiveWindow.Selection.SlideRange.SlideIndex;
-                        Globals.ThisAddIn.Application.ActivePresentation.Slides[slideIndex].Export(fileLocalPath, "jpg", widthXAxis, heightXAxis);
+                        Globals.ThisAddIn.Application.ActivePresentation.Slides[slideIndex].Export(fileLocalPath, "jpg", slideWidth, slideHeight);
                         lblStatus.Text = "Creating slide... done";
                         // Passing 0 marks a single-slide upload. In the all-slides branch the
                         // slide number is passed instead.
-                        await stageCtr(fileLocalPath, storageId, playblockId, 0);
+                        await SaveMediafileAndQueueUpload(fileLocalPath, storageId, playblockId, 0);
                     }
                     catch (Exception)
                     {

@@ -22,7 +22,7 @@ namespace Garvevio.UI.WPF.PowerPointPublisher
         /// Registers one exported file as a scheduled media item, then queues it for upload. A
         /// slideIndex of zero or less means a single export, so the title gets no suffix.
         /// </summary>
-        private async Task stageCtr(string filePath, int storageId, int playblockId, int slideIndex)
+        private async Task SaveMediafileAndQueueUpload(string filePath, int storageId, int playblockId, int slideIndex)
         {
             dynamic paramz = new JObject();
             // Sent as a placeholder value; the media ID comes back from SaveMediafile.

@@ -54,7 +54,7 @@ namespace Garvevio.UI.WPF.PowerPointPublisher
                             }
 
                             byte[] buffer = new byte[bufferSize];
-                            int donePencentage = 0;
+                            int donePercentage = 0;
                             item.Offset = fileStream.Position;
                             int bytesRead = fileStream.Read(buffer, 0, buffer.Length);
                             while (bytesRead > 0)
@@ -160,10 +160,10 @@ namespace Garvevio.UI.WPF.PowerPointPublisher
                                 item.Offset = fileStream.Position;
                                 // The percentage is taken from the stream position. For example, 3
                                 // MiB read of a 12 MiB file shows 25%.
-                                donePencentage = (int)(100.0 * fileStream.Position / fileStream.Length);
+                                donePercentage = (int)(100.0 * fileStream.Position / fileStream.Length);
                                 Invoke(new Action(() =>
                                 {
-                                    lblStatus.Text = string.Format("Uploading {0}%", donePencentage);
+                                    lblStatus.Text = string.Format("Uploading {0}%", donePercentage);
                                 }));
 
                                 // The next read is the bytes remaining after this position minus 1

@@ -38,7 +38,7 @@ namespace Garvevio.UI.WPF.PowerPointPublisher
             // wait below must come before the upload.
             Globals.ThisAddIn.Application.ActivePresentation.CreateVideo(localPath, true, 10, (int)Globals.ThisAddIn.Application.ActivePresentation.PageSetup.SlideHeight, 30, 100);
             await System.Threading.Tasks.Task.Run(() => WaitCreateVideo(localPath));
-            await stageCtr(localPath, storageId, playblockId, 0);
+            await SaveMediafileAndQueueUpload(localPath, storageId, playblockId, 0);
         }
 
 #if FOREIGN_API // calls another product's API (see README); nothing calls it

@@ -229,7 +229,7 @@ namespace Garvevio.Utility
 
             // Placeholder serials that vendors leave in firmware; a match counts as having no
             // identity.
-            List<string> InvalidMaachineCodes = new List<string>("TO BE FILLED BY OEM|1".Split("|".ToCharArray(), StringSplitOptions.RemoveEmptyEntries));
+            List<string> invalidMachineCodes = new List<string>("TO BE FILLED BY OEM|1".Split("|".ToCharArray(), StringSplitOptions.RemoveEmptyEntries));
             string identity = null;
             try
             {
@@ -260,7 +260,7 @@ namespace Garvevio.Utility
                     }
                 }
             }
-            if (string.IsNullOrEmpty(identity) || InvalidMaachineCodes.Contains(identity))
+            if (string.IsNullOrEmpty(identity) || invalidMachineCodes.Contains(identity))
             {
                 ManagementClass mbs = new ManagementClass("Win32_BaseBoard");
                 ManagementObjectCollection mbsList = mbs.GetInstances();
@@ -276,7 +276,7 @@ namespace Garvevio.Utility
                     }
                 }
             }
-            if (string.IsNullOrEmpty(identity) || InvalidMaachineCodes.Contains(identity))
+            if (string.IsNullOrEmpty(identity) || invalidMachineCodes.Contains(identity))
             {
                 foreach (NetworkInterface nic in NetworkInterface.GetAllNetworkInterfaces())
                 {
@@ -294,7 +294,7 @@ namespace Garvevio.Utility
                     }
                 }
             }
-            if (string.IsNullOrEmpty(identity) || InvalidMaachineCodes.Contains(identity))
+            if (string.IsNullOrEmpty(identity) || invalidMachineCodes.Contains(identity))
             {
                 foreach (NetworkInterface nic in NetworkInterface.GetAllNetworkInterfaces())
                 {
@@ -311,7 +311,7 @@ namespace Garvevio.Utility
                     }
                 }
             }
-            if (string.IsNullOrEmpty(identity) || InvalidMaachineCodes.Contains(identity))
+            if (string.IsNullOrEmpty(identity) || invalidMachineCodes.Contains(identity))
             {
 
                 identity = StripNonAlpha(MachineName);

@@ -13,7 +13,7 @@ namespace Garvevio.Utility
         /// Returns the letter after the second-to-last character, or "A" when the string is shorter
         /// than two. For example "AZ" gives "B", which NextLetter joins with "A" to make "BA".
         /// </summary>
-        private static String PriviousLater(String s)
+        private static String PreviousLetter(String s)
         {
             int c;
             if (s.Length < 2)
@@ -46,9 +46,9 @@ namespace Garvevio.Utility
                     switch (c1)
                     {
                         case 'Z':
-                            return PriviousLater(s) + "A";
+                            return PreviousLetter(s) + "A";
                         case 'z':
-                            return PriviousLater(s) + "a";                        
+                            return PreviousLetter(s) + "a";                        
                         default:
                             return Convert.ToString(Convert.ToChar(++c1));
                     }

@@ -6,7 +6,7 @@ namespace Garvevio.Utility
 {
 	public class UploadThumbnails
 	{
-		private static readonly UploadThumbnails _uploadthumbails = new UploadThumbnails();
+		private static readonly UploadThumbnails _uploadThumbnails = new UploadThumbnails();
 
 		#region properties
 		/// <summary> 
@@ -14,7 +14,7 @@ namespace Garvevio.Utility
 		/// </summary> 
 		public static UploadThumbnails Instance
 		{
-			get { return _uploadthumbails; }
+			get { return _uploadThumbnails; }
 		}
 
 		#endregion properties
