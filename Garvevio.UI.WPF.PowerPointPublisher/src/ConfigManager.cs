@@ -116,7 +116,7 @@ namespace Garvevio.UI.WPF.PowerPointPublisher
         }
         public static string GenerateBarcode()
         {
-            Random random = new Random();
+            Random random = new Random(Guid.NewGuid().GetHashCode());
             byte[] b = new byte[8];
             random.NextBytes(b);
             return BitConverter.ToString(b).Replace("-", "");
@@ -288,7 +288,16 @@ namespace Garvevio.UI.WPF.PowerPointPublisher
         {
             FileStream imageFileStream = File.OpenRead(path);
 
-            System.Drawing.Image img = System.Drawing.Image.FromStream(imageFileStream, false, false);
+            System.Drawing.Image img;
+            try
+            {
+                img = System.Drawing.Image.FromStream(imageFileStream, false, false);
+            }
+            catch
+            {
+                imageFileStream.Close();
+                throw;
+            }
 
             bool thumbnailExists = false;
             for (int i = 0; !thumbnailExists && i < img.PropertyIdList.Length; i++)
@@ -297,6 +306,7 @@ namespace Garvevio.UI.WPF.PowerPointPublisher
             if (!thumbnailExists)
             {
                 imageFileStream.Close();
+                img.Dispose();
                 return null;
             }
             // Get the embedded thumbnail.
@@ -309,6 +319,7 @@ namespace Garvevio.UI.WPF.PowerPointPublisher
             byte[] bytes = item.Value;
             var st = new MemoryStream(bytes.Length);
             st.Write(bytes, 0, bytes.Length);
+            st.Position = 0;
 
             BitmapImage img2 = new BitmapImage();
             img2.BeginInit();

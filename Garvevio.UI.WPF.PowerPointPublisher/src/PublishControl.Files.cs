@@ -54,8 +54,7 @@ namespace Garvevio.UI.WPF.PowerPointPublisher
         private string GetFileLocalPath(string fileName)
         {
             // An unsaved presentation or one opened from a web location has a Path that is not a
-            // local file, so the file goes to the temp folder instead. A path that cannot be
-            // parsed as a Uri is still used as it stands.
+            // local file, so the file goes to the temp folder instead.
             var temppath = Path.Combine(Globals.ThisAddIn.Application.ActivePresentation.Path, fileName);
 
             try
@@ -69,7 +68,7 @@ namespace Garvevio.UI.WPF.PowerPointPublisher
             }
             catch (Exception)
             {
-                return temppath;
+                return Path.Combine(Path.GetTempPath(), fileName);
             }
         }
 

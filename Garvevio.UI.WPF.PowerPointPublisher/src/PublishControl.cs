@@ -98,7 +98,7 @@ namespace Garvevio.UI.WPF.PowerPointPublisher
 
         private void Application_PresentationOpen(Microsoft.Office.Interop.PowerPoint.Presentation Pres)
         {
-            txtTitle.Text = Path.GetFileNameWithoutExtension(Globals.ThisAddIn.Application.ActivePresentation.Name);
+            txtTitle.Text = Path.GetFileNameWithoutExtension(Pres.Name);
         }
 
         private void RefreshPlayblockFiles(object sender, EventArgs e)

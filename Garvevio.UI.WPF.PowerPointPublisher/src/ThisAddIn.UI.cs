@@ -22,6 +22,11 @@ namespace Garvevio.UI.WPF.PowerPointPublisher
                 Cursor = Cursors.Default;
                 Cursor = null;
 
+                // Remove all invalid or unsupported channels
+                channels.RemoveAll(x => !(bool)x.Active);
+                // Only channels whose ContentType is exactly "V", case-sensitive, are kept.
+                channels.RemoveAll(x => String.Compare((string)x.ContentType, "V", false) != 0);
+
                 // With no channels there is nothing to publish to, so both option groups are
                 // hidden.
                 if (channels.Count == 0)
@@ -53,10 +58,6 @@ namespace Garvevio.UI.WPF.PowerPointPublisher
                     cmbChannel.DisplayMember = "ChannelName";
                     cmbChannel.ValueMember = "ChannelID";
 
-                    // Remove all invalid or unsupported channels
-                    channels.RemoveAll(x => !(bool)x.Active);
-                    // Only channels whose ContentType is exactly "V", case-sensitive, are kept.
-                    channels.RemoveAll(x => String.Compare((string)x.ContentType, "V", false) != 0);
                     channels = channels.OrderBy(x => x.ChannelName).ToList();
 
                     // Matches the remembered channel after filtering, so an inactive or non-video

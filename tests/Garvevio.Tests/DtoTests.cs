@@ -106,6 +106,7 @@ namespace Garvevio.Tests
             Assert.Equal(GeneralDTO.DataMode.MODIFIED, RoundTrip(new ChannelDetailsDTO { Mode = GeneralDTO.DataMode.MODIFIED }).Mode);
             Assert.Equal("Lobby", RoundTrip(new ManagePlayBlockDTO { PlayBlockDetails = new System.Collections.Generic.List<PlayBlockDetails> { new PlayBlockDetails { Title = "Lobby" } } }).PlayBlockDetails.Single().Title);
             Assert.Equal(TagRefType.Player, RoundTrip(TagRefType.Player));
+            Assert.Equal("B1", RoundTrip(new DBExtractorObject { Barcode = "B1" }).Barcode);
         }
     }
 }

@@ -235,6 +235,27 @@ namespace Garvevio.Tests
                 return string.Join("\n", seen);
             }
 
+            /// <summary>Publishes a presentation opened untitled (it has no folder) as pictures; tells each new file's name and folder.</summary>
+            public string PublishUntitled(string addInPath, string deck)
+            {
+                Start(addInPath, "anna", "secret1");
+                App.Presentations.Open(deck, Untitled: Microsoft.Office.Core.MsoTriState.msoTrue);
+                Choose("North Mall", "Mall Entrance", "Welcome");
+                Get<CheckBox>("chkSaveToCloud").Checked = false;
+                Get<RadioButton>("rdoButtonPicture").Checked = true;
+                var old = MediaIds();
+                Get<Button>("btnPublish").PerformClick();
+                var pending = Get<List<object>>("_pendingUploads");
+                Until(() => pending.Count == 0 && Get<Button>("btnPublish").Enabled);
+                Settle();
+                var seen = Grid.Rows.Cast<DataGridViewRow>().Select(r => (dynamic)r.DataBoundItem).Where(item => !old.Contains((string)item.MediaID.ToString()))
+                    .Select(item => (string)item.Name.ToString() + " " + (Path.GetDirectoryName((string)item.PathAddress.ToString()) + "/" == Path.GetTempPath())).ToList();
+                Drop(MediaIds().Except(old));
+                seen.AddRange(Messages);
+                Close();
+                return string.Join("\n", seen);
+            }
+
             public string Checks(string addInPath, string folder)
             {
                 Start(addInPath, "anna", "secret1");
@@ -403,10 +424,11 @@ namespace Garvevio.Tests
         public void Choosing_customer_channel_and_playblock_lists_the_media_files()
         {
             var seen = (InAddIn(p => p.Choosing(AddInPath)) + "\n" + InAddIn(p => p.ChoosingOne(AddInPath))).Split('\n');
-            // The last used customer first; inactive and non-"V" channels left out; playblocks by title.
+            // The last used customer first; inactive and non-"V" channels left out, so one channel is left, as fixed text;
+            // playblocks by title.
             Assert.Equal(new[]
             {
-                "Harbour Cafe|North Mall", "Cafe Screens", "Evening|Morning Menu|Offers", "10",
+                "Harbour Cafe|North Mall", "fixed Cafe Screens", "Evening|Morning Menu|Offers", "10",
                 "1 Breakfast (001) 0 White, 2 Winter deck 1 LightBlue",
                 "1 Breakfast (001) 0 White, 2 Summer deck 2 Tomato, 3 Winter deck 1 LightBlue",
                 "True http://127.0.0.1:8731/thumbnailer.ashx?ID=401&WHAT=MEDIAID", "False",
@@ -439,6 +461,13 @@ namespace Garvevio.Tests
         {
             var seen = InAddIn(p => p.Publish(AddInPath, Deck("Clip"), true)).Split('\n');
             Assert.Equal(new[] { "Clip", "Creating Video... done, Uploading files, remaining   1", "Clip Video True True" }, seen);
+        }
+
+        [Fact]
+        public void Publishing_an_untitled_presentation_makes_its_files_in_the_temp_folder()
+        {
+            var seen = InAddIn(p => p.PublishUntitled(AddInPath, Deck("Template"))).Split('\n');
+            Assert.Equal(new[] { "Presentation2 (001) True", "Presentation2 (002) True" }, seen);
         }
 
         [Fact]

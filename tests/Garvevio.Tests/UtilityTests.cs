@@ -92,6 +92,7 @@ namespace Garvevio.Tests
             {
                 UploadMediaFileWorker.WakeUpUploadWorker();
                 Assert.True(done.WaitOne(30000), "the upload worker did not finish");
+                for (int i = 0; i < 100 && UploadMediaFileWorker.IsUploading > 0; i++) Thread.Sleep(50);
             }
             finally
             {
@@ -119,6 +120,31 @@ namespace Garvevio.Tests
             Assert.StartsWith("SUCCESS: 40000 bytes", item.Status);
             Assert.Equal(File.ReadAllBytes(item.OriginalFilePath), File.ReadAllBytes(item.LocalFilePath));
             Assert.Equal(0, UploadMediaFileWorker.GetPendingUploadsCount());
+
+            // An item only to be copied leaves the queue once copied, and the next one is uploaded.
+            var copyOnly = QueueItem(TempFile("copy.bin", 100), true, false);
+            copyOnly.DontDoUpload = true;
+            var after = QueueItem(TempFile("after.bin", 100), true, false);
+            UploadMediaFileWorker.AddToUploadQueue(copyOnly);
+            UploadMediaFileWorker.AddToUploadQueue(after);
+            Assert.Same(after, RunQueue().Single());
+            Assert.True(File.Exists(copyOnly.LocalFilePath));
+
+            // Aborted while the worker is busy with a file: once that worker is gone, a new queue runs.
+            var busy = new ManualResetEvent(false);
+            var release = new ManualResetEvent(false);
+            UploadMediaFileWorker.FileCheckingEventHandler hold = (media, current, total) => { busy.Set(); release.WaitOne(); return true; };
+            UploadMediaFileWorker.FileChecking += hold;
+            UploadMediaFileWorker.AddToUploadQueue(QueueItem(TempFile("held.bin", 100), true, false));
+            UploadMediaFileWorker.WakeUpUploadWorker();
+            Assert.True(busy.WaitOne(30000));
+            UploadMediaFileWorker.AbortUpload();
+            release.Set();
+            UploadMediaFileWorker.FileChecking -= hold;
+            Thread.Sleep(1000);
+            var resumed = QueueItem(TempFile("resumed.bin", 100), true, false);
+            UploadMediaFileWorker.AddToUploadQueue(resumed);
+            Assert.Same(resumed, RunQueue().Single());
         }
 
         [Fact]
@@ -129,6 +155,7 @@ namespace Garvevio.Tests
             var path = TempFile("once.bin", 20000);
             var remote = @"\\media\" + Path.GetFileName(path);
             Assert.True(UploadMediaFileWorker.DoUpload(path, remote));
+            Assert.False(UploadMediaFileWorker.DoUpload(path + ".missing", remote + "3"));
             var again = new UploadMediaFile { LocalFilePath = path, OriginalFilePath = path, RemoteFilePath = remote };
             Assert.True(UploadMediaFileWorker.DoUpload(ref again));
             Assert.Equal("ERROR: File already exists!!", again.Status);
@@ -157,6 +184,11 @@ namespace Garvevio.Tests
             Assert.Equal(50000, ftp.GetFileSize("ftp://" + Ftp + "/", FtpUser, FtpPassword, Path.GetFileName(both.LocalFilePath)));
             Assert.Equal(30000, ftp.GetFileSize("ftp://" + Ftp + "/", FtpUser, FtpPassword, Path.GetFileName(next.LocalFilePath)));
             Assert.Equal(-1, ftp.GetFileSize("ftp://" + Ftp + "/", FtpUser, FtpPassword, Path.GetFileName(present.LocalFilePath)));
+
+            var once = TempFile("once.bin", 2000);
+            Assert.True(UploadMediaFileWorker.DoFTPUpload(once, Ftp, new NetworkCredential(FtpUser, FtpPassword)));
+            Assert.Equal(2000, ftp.GetFileSize("ftp://" + Ftp + "/", FtpUser, FtpPassword, Path.GetFileName(once)));
+            Assert.False(UploadMediaFileWorker.DoFTPUpload(once, Ftp, new NetworkCredential(FtpUser, "wrong")));
         }
 
         static string WaitForMail(string subject)

@@ -13,7 +13,7 @@ namespace Garvevio.Utility
 
 		public string FileHash;
 
-		public int FileOffset;
+		public long FileOffset;
 
 		public long FileLength;
 

@@ -284,8 +284,7 @@ namespace Garvevio.Utility
 			try
 			{
 
-				// The cast to int limits the length to about 2 GB. Larger files overflow here.
-				item.FileLength = (int) file.Length;
+				item.FileLength = file.Length;
 				file.Seek(item.FileOffset, SeekOrigin.Begin);
 
 				//First we just send HELLO command, all other commands are going to be sent in the feedback to hello
@@ -353,9 +352,9 @@ namespace Garvevio.Utility
 				// if the response starts with currentlength, it means that the server says it has currentlength of bytes right now.
 				if (item.Status.StartsWith("CURRENTLENGTH:"))
 				{
-					// int.Parse throws if the text after the prefix is not a number, and the
+					// long.Parse throws if the text after the prefix is not a number, and the
 					// caller sees that as a general failure.
-					int currentLength = int.Parse(item.Status.Substring("CURRENTLENGTH:".Length));
+					long currentLength = long.Parse(item.Status.Substring("CURRENTLENGTH:".Length));
 					if (currentLength != item.FileOffset)
 					{
 						Trace.WriteLine(String.Format("<< file upload mismatch >> currentLength: {0}, item.FileOffset: {1}", currentLength, item.FileOffset));
@@ -433,7 +432,7 @@ namespace Garvevio.Utility
 					// if the response starts with currentlength, it means that the server says it has currentlength of bytes right now.
 					if (item.Status.StartsWith("CURRENTLENGTH:"))
 					{
-						int currentLength = int.Parse(item.Status.Substring("CURRENTLENGTH:".Length));
+						long currentLength = long.Parse(item.Status.Substring("CURRENTLENGTH:".Length));
 						if (currentLength != item.FileOffset)
 						{
 							Trace.WriteLine(String.Format("<< file upload mismatch >> currentLength: {0}, item.FileOffset: {1}", currentLength, item.FileOffset));
@@ -502,7 +501,7 @@ namespace Garvevio.Utility
 				byte[] buffer = new byte[CHUNK_SIZE + 1];
 
 				FileStream file = new FileStream(item.LocalFilePath, FileMode.Open, FileAccess.Read);
-				item.FileLength = (int)file.Length;
+				item.FileLength = file.Length;
 				item.FileOffset = 0;
 
 				//First send a small chunk, then the rest in big chunks
@@ -583,8 +582,7 @@ namespace Garvevio.Utility
 
         
         /// <summary>
-        /// Reads the whole file into memory and sends one request. Exceptions are swallowed, so
-        /// this always returns true.
+        /// Reads the whole file into memory and sends one request. Returns false when it fails.
         /// </summary>
         public static bool DoUpload(string sourceFilePath, string uncPath)
         {
@@ -621,12 +619,13 @@ namespace Garvevio.Utility
             }
             catch (Exception)
             {
+                return false;
             }
             return true;
         }
 
         /// <summary>
-        /// Always returns true. Failures are swallowed.
+        /// Returns false when the login or the transfer fails.
         /// </summary>
         public static bool DoFTPUpload(string sourceFilePath, string ftpFilePath, NetworkCredential networkCredential)
         {
@@ -657,6 +656,7 @@ namespace Garvevio.Utility
             }
             catch (Exception)
             {
+                return false;
             }
             return true;
         }
@@ -805,7 +805,7 @@ namespace Garvevio.Utility
 									if (!item.DontDoUpload)
 									{
 										FileStream file = new FileStream(item.LocalFilePath, FileMode.Open, FileAccess.Read);
-										item.FileLength = (int)file.Length;
+										item.FileLength = file.Length;
 										file.Close();
                                         if (item.ISHTTP == true)
                                         {
@@ -880,9 +880,8 @@ namespace Garvevio.Utility
 										Trace.WriteLine(String.Format("File {0} successfully. {1}", item.MoveOrCopy ? "moved" : "copied", item.LocalFilePath));
 									}
 
-									// An item with DontDoUpload set leaves success false, so it
-									// stays at the head of the queue.
-									if (success || isFileExist)
+									// An item with DontDoUpload set is done once moved or copied.
+									if (success || isFileExist || item.DontDoUpload)
 									{
 										// file upload completed
 										_uploadQueue.RemoveAt(0);
@@ -989,9 +988,6 @@ namespace Garvevio.Utility
 		{
 			_uploadQueue.Clear();
 			_isAbortUpload = true;
-			// Resets the guard directly, so a worker that is still running can decrement it below
-			// zero.
-			insideStart = 0;
 			if (_isAbortUpload)
 			{
 				if (FileUploadAborted != null)
