@@ -141,6 +141,7 @@ namespace Garvevio.Tests
             UploadMediaFileWorker.AbortUpload();
             release.Set();
             UploadMediaFileWorker.FileChecking -= hold;
+            // A fixed wait, not IsUploading: the fault lies in that very count.
             Thread.Sleep(1000);
             var resumed = QueueItem(TempFile("resumed.bin", 100), true, false);
             UploadMediaFileWorker.AddToUploadQueue(resumed);
